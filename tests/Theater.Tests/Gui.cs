@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Theater.Tests
+{
+    /// <summary>
+    /// Runs the programs' forms on one UI thread with a message loop, as Application.Run does,
+    /// and answers the modal dialogs and message boxes that come up (recording their texts).
+    /// </summary>
+    public static class Gui
+    {
+        static Control Bote;
+        static readonly List<string> meldungen = new List<string>();
+        /// <summary>Answer to a modal form: return true when handled, else it is closed.</summary>
+        public static Func<Form, bool> Antwort;
+
+        static Gui()
+        {
+            // the programs read and write below Application.StartupPath (here the test host's folder)
+            foreach (string Ordner in new[] { "Init_Daten", "Konfigurationen", "Rechnen", "Paletten_Grafikliste", "Animationen" })
+                Directory.CreateDirectory(Path.Combine(Application.StartupPath, Ordner));
+            var bereit = new ManualResetEvent(false);
+            var t = new Thread(() =>
+            {
+                Bote = new Control();
+                Bote.CreateControl();
+                var Waechter = new System.Windows.Forms.Timer { Interval = 100 };
+                Waechter.Tick += Beantworten;
+                Waechter.Start();
+                bereit.Set();
+                Application.Run();
+            });
+            t.IsBackground = true;
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            bereit.WaitOne();
+        }
+
+        static void Beantworten(object s, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (!f.Modal || !f.Visible)
+                    continue;
+                lock (meldungen)
+                    meldungen.Add(f.Text + ": " + string.Join(" ", Alle(f).Select(c => c.Text)));
+                if (Antwort == null || !Antwort(f))
+                    f.Close();
+            }
+        }
+
+        public static IEnumerable<Control> Alle(Control c)
+        {
+            foreach (Control k in c.Controls)
+            {
+                yield return k;
+                foreach (Control kk in Alle(k))
+                    yield return kk;
+            }
+        }
+
+        /// <summary>Texts of the dialogs answered since the last call.</summary>
+        public static string[] Meldungen()
+        {
+            lock (meldungen)
+            {
+                string[] m = meldungen.ToArray();
+                meldungen.Clear();
+                return m;
+            }
+        }
+
+        public static void Run(Action a) => Bote.Invoke(a);
+
+        public static T Run<T>(Func<T> f) => (T)Bote.Invoke(f);
+
+        /// <summary>Lets the programs run for a while.</summary>
+        public static void Warten(int ms) => Thread.Sleep(ms);
+
+        /// <summary>Waits until the condition (checked on the UI thread) holds, at most ms.</summary>
+        public static bool Bis(Func<bool> Bedingung, int ms = 10000)
+        {
+            DateTime Ende = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < Ende)
+            {
+                if (Run(Bedingung))
+                    return true;
+                Thread.Sleep(50);
+            }
+            return false;
+        }
+
+        /// <summary>Clicks a menu item (by indices) as the user would.</summary>
+        public static void Klick(Menu m, params int[] Pfad)
+        {
+            Run(() =>
+            {
+                MenuItem item = m.MenuItems[Pfad[0]];
+                for (int i = 1; i < Pfad.Length; i++)
+                    item = item.MenuItems[Pfad[i]];
+                item.PerformClick();
+            });
+        }
+
+        public static string Datei(string Name) => Path.Combine(Application.StartupPath, Name);
+    }
+}
