@@ -7,8 +7,6 @@
  * plus the model's vertex array, so all colour variants of a shape share coordinates and index
  * rows and differ only in colour.
  */
-using zenraTra;
-using JKMN;
 
 namespace BLE
 {

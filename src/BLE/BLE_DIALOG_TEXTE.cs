@@ -1,12 +1,6 @@
 namespace BLE
 {
-using System;
-using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 
-using Microsoft.DirectX;
-using Microsoft.WindowsAPICodePack.Sensors;
 
 [System.CLSCompliant(true)]
 public class BLE_DIALOG_TEXTE

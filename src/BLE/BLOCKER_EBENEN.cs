@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using BERATUNG;
 using TheaterPrj;
 using zenraTra;
-using Microsoft.WindowsAPICodePack.Sensors;
 using System.Diagnostics;
 using System.IO;
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using zenraTra;
@@ -434,7 +433,7 @@ namespace BLE
                 }
                 Klangthema_Privat = value;
                 index = Klangthema_Privat - 1;
-                if (Klangthema_Privat > 8)
+                if (Klangthema_Privat > 8 || Klangthema_Privat < 0)
                 {
                     Klangthema_Privat = 0;
                 }
@@ -465,7 +464,7 @@ namespace BLE
                     BGlobals.BasisHauptMenue.MenuItems[(int)HMENU_START.SPIELEINSTELLUNGEN].MenuItems[(int)HMENUEINSTTEXTE.BLOCKER_POSITION].MenuItems[Positionsmodus_Privat - 2].Checked = false;
                     BGlobals.BasisKontextMenue.MenuItems[tiefe + 3].MenuItems[Positionsmodus_Privat - 2].Checked = false;
                 }
-                Positionsmodus_Privat = value;
+                Positionsmodus_Privat = (value < 2 || value > 5) ? 2 : value;
                 if ((BGlobals.BasisHauptMenue != null) && (BGlobals.BasisKontextMenue != null))
                 {
                     BGlobals.BasisHauptMenue.MenuItems[(int)HMENU_START.SPIELEINSTELLUNGEN].MenuItems[(int)HMENUEINSTTEXTE.BLOCKER_POSITION].MenuItems[Positionsmodus_Privat - 2].Checked = true;

@@ -1,15 +1,11 @@
 using System;
 using System.Collections;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.IO;
 using System.Text;
 using System.Media;
-using System.Runtime.InteropServices;
-using Microsoft.Win32;
 using TheaterPrj;
-using jk_Sound;
 using zenraTra;
 
 namespace BLE
@@ -676,7 +672,7 @@ namespace BLE
                for (int i = 0; i < 15; i++)
                {
                   int j = 0;
-                  string mytext = (Bestenliste[i].ToString()).Trim();
+                  string mytext = (Bestenliste[i].ToString()).Trim() + " ";
 
                   while (Char.IsNumber(mytext, j++))  /* Start-Zahl isolieren */
                      ;

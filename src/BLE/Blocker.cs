@@ -1,9 +1,4 @@
 using System;
-using System.Resources;
-using System.Windows.Forms;
-using Microsoft.Win32;
-using Microsoft.DirectX.DirectSound;
-using Microsoft.WindowsAPICodePack.Sensors;
 using zenraTra;
 
 namespace BLE

@@ -4,7 +4,6 @@ using System.Media;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.DirectX;
 using zenraTra;
 using System.IO;
 using Microsoft.DirectX.DirectSound;

@@ -1,8 +1,4 @@
 using System;
-using System.Windows.Forms;
-using System.Drawing;
-using Microsoft.DirectX;
-using Microsoft.DirectX.DirectSound;
 
 namespace BLE
 {   [CLSCompliant(true)] public class BLE_MENUE_TEXTE
@@ -703,4 +699,7 @@ namespace BLE
   public static string[,,] ZuhoererpositionMenueTexte = new string[6,4,2] ;
 
 }
+/// <summary> Hauptmenue und Untermenues der Spieleinstellungen </summary>
+public enum HMENU_START { SPIELEINSTELLUNGEN = 0 }
+public enum HMENUEINSTTEXTE { SPIELSTUFE = 2, HINTERGRUNDGRAFIK = 3, KLANGEFFEKTE = 4, BLOCKER_POSITION = 5 }
 }

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 namespace CLS
 {
-using GestaltenDaten = Klangregel_Gestaltungsdaten_Klasse;
 
 /// <summary>
 /// Dialogfenster, mit dem man (unter Programm) den Ablauf

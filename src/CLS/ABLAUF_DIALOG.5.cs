@@ -1,6 +1,5 @@
 namespace CLS
 {
-    using global::BXFIO;
     using System;
     using System.Media;
     using System.Windows.Forms;
@@ -70,7 +69,7 @@ namespace CLS
                     this.nur_Muster_CheckBox.Checked = CLSGlobals.Musterausgabe;
                     this.Raumgroesse_TextBox.Text = CLSGlobals.ClKlangtiefe.ToString();
                     this.Raumgroesse_ScrollBar.Value = CLSGlobals.ClKlangtiefe;
-                    this.Klangtakt_TrackBar.SetRange(0, 0x3e7);
+                    this.Klangtakt_TrackBar.SetRange(0, 1000);
                     this.Klangtakt_TrackBar.TickFrequency = 100;
                     this.Klangtakt_TrackBar.Value = this.Takt_Sliderposition(CLSGlobals.ClKlangtakt);
                 }
@@ -191,8 +190,8 @@ namespace CLS
 
         private int Takt_Variable(int Sliderpos)
         {
-            int index = Sliderpos / 100;
-            return (CLSGlobals.TAKTVAR_TABELLE[index] + (((Sliderpos % 100) * (CLSGlobals.TAKTVAR_TABELLE[index + 1] - CLSGlobals.TAKTVAR_TABELLE[index])) / 100));
+            int index = Math.Min(Sliderpos / 100, 9);
+            return (CLSGlobals.TAKTVAR_TABELLE[index] + (((Sliderpos - index * 100) * (CLSGlobals.TAKTVAR_TABELLE[index + 1] - CLSGlobals.TAKTVAR_TABELLE[index])) / 100));
         }
 
         private int Takt_Sliderposition(int Taktvariable)
@@ -382,7 +381,7 @@ namespace CLS
                     this.Sound_23_CheckBox.Checked = (CLSGlobals.ClSounds & 0x400000) != 0;
                     this.Sound_24_CheckBox.Checked = (CLSGlobals.ClSounds & 0x800000) != 0;
                     CLSGlobals.ClSoundsFocusNr = 1;
-                    this.Lautstaerke_TrackBar.SetRange(-99, 0);
+                    this.Lautstaerke_TrackBar.SetRange(-100, 0);
                     this.Lautstaerke_TrackBar.TickFrequency = -10;
                     this.Lautstaerke_TrackBar.Value = this.Lautstaerke_Sliderposition(CLSGlobals.ClSoundsLautstaerke[0]);
                     switch (CLSGlobals.ClKlangthema)

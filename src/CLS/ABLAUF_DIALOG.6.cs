@@ -568,8 +568,8 @@ namespace CLS
 
         private int Lautstaerke_Variable(int Sliderpos)
         {
-            int Pos = (Sliderpos / -10);
-            return ((CLSGlobals.LAUTSTAERKE_TABELLE[Pos]) + (((Sliderpos % -10) * (CLSGlobals.LAUTSTAERKE_TABELLE[Pos + 1] - CLSGlobals.LAUTSTAERKE_TABELLE[Pos])) / -10));
+            int Pos = Math.Min(Sliderpos / -10, 9);
+            return ((CLSGlobals.LAUTSTAERKE_TABELLE[Pos]) + (((Sliderpos + Pos * 10) * (CLSGlobals.LAUTSTAERKE_TABELLE[Pos + 1] - CLSGlobals.LAUTSTAERKE_TABELLE[Pos])) / -10));
         }
 
         private int Lautstaerke_Sliderposition(int Lautstaerke)

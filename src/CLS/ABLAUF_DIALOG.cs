@@ -1,17 +1,15 @@
 using System;
 using System.Windows.Forms;
 using zenraTra;
-using jkEigsPrj;
 
 namespace CLS
 {
-	[System.CLSCompliant(true)]
 	public partial class ABLAUF_DIALOG : System.Windows.Forms.Form
 	{
 		public zenraTra.BASIS_GLOBALS BGlobals;
 		public CLIFES_GLOBALS CLSGlobals;
 		#region "private Variable"
-		private ABLAUF_DIALOG_TEXTE AD_Texte;
+		private static ABLAUF_DIALOG_TEXTE AD_Texte;
 		private int userlang;
 		private int helplang;
 		private bool ProgrammInit;

@@ -22,6 +22,12 @@ namespace CLS
         /// </summary>
         public static string[,] MessageBoxTexte2 = new string[6, 12];
 
+        /// <summary>Indizes in ProjektTexte</summary>
+        public enum PRT_CLKennung { Titel_MNr = 0, MRP_Text = 0, MLabel01 = 1, MRP_Hinweise0Zeilet = 2, Titel_MNr_Test = 3 }
+
+        /// <summary>Indizes in MessageBoxTexte</summary>
+        public enum MSG_TXT_CLKennung { PSpFGrZelld = 1 }
+
 
         /// <summary>
         /// der Konstruktor starten
@@ -33,42 +39,42 @@ namespace CLS
             /******** Projektnamen, Beschreibung und Autor Default ***/
             ProjektTexte[0, 0] = "Color LIFE Sound";
             ProjektTexte[0, 1] = "Das Fortpflanzungsverhalten von Mikroorganismen !" + Environment.NewLine + Environment.NewLine
-                               + "Bitte besuchen Sie unseren Download-Shop und unsere Seite für Entwickler auf www.lifesound-shop.example";
+                               + "Bitte besuchen Sie unseren Download-Shop und unsere Seite für Entwickler auf www.vendor-site.example";
             ProjektTexte[0, 2] = "Color LIFE Sound bereit...";
             ProjektTexte[0, 3] = "Color LIFE Sound (Testversion)";
 
             /******** English - Projektnamen, Beschreibung und Autor ***/
             ProjektTexte[1, 0] = "Color LIFE Sound";
             ProjektTexte[1, 1] = "The reproduction behavior of microorganism !" + Environment.NewLine + Environment.NewLine
-                               + "Please visit our Download-Shop and our side for developers on www.lifesound-shop.example";
+                               + "Please visit our Download-Shop and our side for developers on www.vendor-site.example";
             ProjektTexte[1, 2] = "Color LIFE Sound ready...";
             ProjektTexte[1, 3] = "Color LIFE Sound (Test version)";
 
             /******** Spanish - Projektnamen, Beschreibung und Autor ***/
             ProjektTexte[2, 0] = "Color LIFE Sound";
             ProjektTexte[2, 1] = "La conducta de la reproducción de microorganismo !" + Environment.NewLine + Environment.NewLine
-                               + "Por favor visite nuestro Descargar-tienda y nuestro lado para diseñadores en www.lifesound-shop.example";
+                               + "Por favor visite nuestro Descargar-tienda y nuestro lado para diseñadores en www.vendor-site.example";
             ProjektTexte[2, 2] = "Color LIFE Sound dispuesto...";
             ProjektTexte[2, 3] = "Color LIFE Sound (Prueba versión)";
 
             /******** Portuguese - Projektnamen, Beschreibung und Autor ***/
             ProjektTexte[3, 0] = "Color LIFE Sound";
             ProjektTexte[3, 1] = "O comportamento de reprodução de microorganismo !" + Environment.NewLine + Environment.NewLine
-                               + "Por favor visita nosso Baixar-loja e nosso lado para fomentador em www.lifesound-shop.example";
+                               + "Por favor visita nosso Baixar-loja e nosso lado para fomentador em www.vendor-site.example";
             ProjektTexte[3, 2] = "Color LIFE Sound disposto...";
             ProjektTexte[3, 3] = "Color LIFE Sound (Teste versão)";
 
             /******** Italienisch - Projektnamen, Beschreibung und Autor ***/
             ProjektTexte[4, 0] = "Color LIFE Sound";
             ProjektTexte[4, 1] = "Il comportamento di riproduzione di microrganismo !" + Environment.NewLine + Environment.NewLine
-                               + "Per favore visiti nostro Scarica-negozio e nostro lato per sviluppatore su www.lifesound-shop.example";
+                               + "Per favore visiti nostro Scarica-negozio e nostro lato per sviluppatore su www.vendor-site.example";
             ProjektTexte[4, 2] = "Color LIFE Sound disposto...";
             ProjektTexte[4, 3] = "Color LIFE Sound (Prova versione)";
 
             /******** Französisch - Projektnamen, Beschreibung und Autor ***/
             ProjektTexte[5, 0] = "Color LIFE Sound";
             ProjektTexte[5, 1] = "Le comportement de la reproduction de micro-organisme !" + Environment.NewLine + Environment.NewLine
-                               + "S'il vous plaît visite notre Téléchargez le magasin et notre côté pour développeurs sur www.lifesound-shop.example";
+                               + "S'il vous plaît visite notre Téléchargez le magasin et notre côté pour développeurs sur www.vendor-site.example";
             ProjektTexte[5, 2] = "Color LIFE Sound prêt...";
             ProjektTexte[5, 3] = "Color LIFE Sound (Version de test)";
 

@@ -67,7 +67,7 @@ namespace CLS
             }
             catch (Exception ex)
             {
-                BPrj.Ausnahmeprotokollierung(ex, CriticalError: true);
+                BPrj.Ausnahmeprotokollierung(ex, Messagebox: true);
             }
         }
 
@@ -176,7 +176,7 @@ namespace CLS
             }
             catch (Exception ex)
             {
-                BPrj.Ausnahmeprotokollierung(ex, CriticalError: true);
+                BPrj.Ausnahmeprotokollierung(ex, Messagebox: true);
             }
         }
 
@@ -235,7 +235,7 @@ namespace CLS
             }
             catch (Exception ex)
             {
-                BPrj.Ausnahmeprotokollierung(ex, CriticalError: true);
+                BPrj.Ausnahmeprotokollierung(ex, Messagebox: true);
             }
         }
 
@@ -333,7 +333,7 @@ namespace CLS
             }
             catch (BufferLostException ex)
             {
-                BPrj.Ausnahmeprotokollierung(ex, CriticalError: true);
+                BPrj.Ausnahmeprotokollierung(ex, Messagebox: true);
                 if (!DirectSoundOK) return;
                 BuffersLost = true;
                 var Theater = new Rectangle(0, 0, 1000, 1000);

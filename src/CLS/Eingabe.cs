@@ -320,7 +320,7 @@ namespace CLS
 				Hzpoint.X /= CLSGlobals.ZPGr;
 				Hzpoint.Y /= CLSGlobals.ZPGr;
 				int Nr = 0;
-				while ((CLSGlobals.Gen_0_Koord[Nr].X != -1) && (Nr < 100))
+				while ((Nr < 100) && (CLSGlobals.Gen_0_Koord[Nr].X != -1))
 				{
 					if ((Hzpoint.X == CLSGlobals.Gen_0_Koord[Nr].X) && (Hzpoint.Y == CLSGlobals.Gen_0_Koord[Nr].Y))
 					{
@@ -330,7 +330,7 @@ namespace CLS
 					Nr++;
 				}
 
-				if (CLSGlobals.Gen_0_Koord[Nr].X != -2)
+				if ((Nr == 100) || (CLSGlobals.Gen_0_Koord[Nr].X != -2))
 				{	// nicht gefunden
 					Nr = 0;
 					while ((CLSGlobals.Gen_0_Koord[Nr].X != -1) && (CLSGlobals.Gen_0_Koord[Nr].X != -2) && (Nr < 99))
@@ -368,7 +368,7 @@ namespace CLS
 				bool Hzin;
 				Color Farbwert;
 
-				while (Z0_Koord[Nr].X != -1 && (Nr < 100))
+				while ((Nr < 100) && Z0_Koord[Nr].X != -1)
 				{
 					if (Z0_Koord[Nr].X != -2)
 					{
@@ -415,7 +415,7 @@ namespace CLS
 			}
 
 			Nr = 0;
-			while ((Z0_Koord[Nr].X != -1) && (Nr < 100))
+			while ((Nr < 100) && (Z0_Koord[Nr].X != -1))
 			{
 				if (Z0_Koord[Nr].X != -2)
 				{

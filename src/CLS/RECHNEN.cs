@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Text;
 using zenraTra;
 using TheaterPrj;
-using TheaterPrj.WERKZEUGE_MODUL_1_GERUEST;
-using TheaterPrj.WERKZEUGE_MODUL_16_DIA_GENERATIONEN;
 
 namespace CLS
 {

@@ -3,13 +3,13 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace EVVOZO
+namespace PPM
 {
     /// <summary>
     /// Diese Klasse stellt die Texte für die mehrsprachigen Anwendungsmenüs zur Verfügung.
     /// </summary>
     [CLSCompliant(true)]
-    public class EVVOZO_MENUE_TEXTE
+    public class PPM_MENUE_TEXTE
     {
         /// <summary>
         /// Der Konstruktor dieser Klasse initialisiert die vom EVVOZO-Programm verwendeten
@@ -18,7 +18,7 @@ namespace EVVOZO
         /// - KontextMenueTexte = Zeichenketten für die PopDown-Menüs
         /// - EVVOZOMenueTexte     = Zeichenketten für das Standardmenü
         /// </summary>
-        public EVVOZO_MENUE_TEXTE ()
+        public PPM_MENUE_TEXTE ()
         {
             #region ##### Kontextmenüs = Rechtsklick #####
             //_____________________________________________________________
@@ -364,5 +364,5 @@ namespace EVVOZO
         public static string[,,] RaumgrafikMenueTexte= new string[6,5,2];
         public static string[,,] RaumpositionMenueTexte= new string[6,4,2];
 
-    };// Ende class EVVOZO_MENUE_TEXTE
+    };// Ende class PPM_MENUE_TEXTE
 }

@@ -11,21 +11,11 @@
  */
 using System;
 using System.Drawing;
-using EVVOZO;
 
-namespace EVVOZO
+namespace PPM
 {
     public partial class PPMDRAWOBJECT_MT
     {
-        /// <summary>
-        /// Supplies rand, the random source used to choose spin directions when Init is true.
-        /// </summary>
-        zenraTra.BASIS_GLOBALS BGlobals;
-        /// <summary>
-        /// Provides Diffuse_Reflexion, which Polygon_Zeichnen uses to shade each face colour.
-        /// </summary>
-        PPMOBILE_PROCS EVVOZOProcs = new PPMOBILE_PROCS();
-
         //DrawObjekt Methoden
        
         public void Draw_Objekt(bool parallel, PPMKUGEL Kugel, bool int_Arithmetik, Graphics Objekt, Graphics Maske, int Objekt_Nr,Point Objekt_Gr, bool Init, zenraTra.BASIS_GLOBALS.PointF3D Rotat_Winkel, int Entfernung, Rectangle KugelRect, ref zenraTra.BASIS_GLOBALS.Point3D Drehrichtung, zenraTra.BASIS_GLOBALS.Point3D Drehachse, out zenraTra.BASIS_GLOBALS.Point3D World_Vektor)
@@ -326,7 +316,7 @@ namespace EVVOZO
             screenfaktor = (float)((float)Entfernung / (float)(KugelRect.Bottom - KugelRect.Top));
             // col is passed by ref, so the shaded colour replaces the face colour for the fill;
             // the outline stays black.
-            EVVOZOProcs.Diffuse_Reflexion(ref col, screenfaktor);
+            PPMProcs.Diffuse_Reflexion(ref col, screenfaktor);
 
             // Ensures no face is filled with exactly Color.White by nudging it to 254, 254, 254.
             if (col == Color.White)
@@ -537,7 +527,7 @@ namespace EVVOZO
             // Table entries are rescaled so 32000 becomes 2048 (1.0): an entry of 16000 gives
             // 16000·2048/32000 = 1024, or 0.5. The table is read at |a_rad|, so the sign is
             // restored afterwards for the odd sine; the even cosine needs no flip.
-            t = ((int)EVVOZO.PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad)] << 11) / 32000;
+            t = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad)] << 11) / 32000;
             if (a_rad < 0)
             {
                 t = 0 - t;
@@ -548,12 +538,12 @@ namespace EVVOZO
             int_xmat[0, 2] = 0;
             int_xmat[0, 3] = 0;
             int_xmat[1, 0] = 0;
-            int_xmat[1, 1] = ((int)EVVOZO.PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
+            int_xmat[1, 1] = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
             int_xmat[1, 2] = t;
             int_xmat[1, 3] = 0;
             int_xmat[2, 0] = 0;
             int_xmat[2, 1] = -t;
-            int_xmat[2, 2] = ((int)EVVOZO.PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
+            int_xmat[2, 2] = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
             int_xmat[2, 3] = 0;
             int_xmat[3, 0] = 0;
             int_xmat[3, 1] = 0;
@@ -567,13 +557,13 @@ namespace EVVOZO
             {
                 a_rad = 1;
             }
-            t = ((int)EVVOZO.PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad)] << 11) / 32000;
+            t = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad)] << 11) / 32000;
             if (a_rad < 0)
             {
                 t = 0 - t;
             }
 
-            int_ymat[0, 0] = ((int)EVVOZO.PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
+            int_ymat[0, 0] = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
             int_ymat[0, 1] = 0;
             int_ymat[0, 2] = -t;
             int_ymat[0, 3] = 0;
@@ -583,7 +573,7 @@ namespace EVVOZO
             int_ymat[1, 3] = 0;
             int_ymat[2, 0] = t;
             int_ymat[2, 1] = 0;
-            int_ymat[2, 2] = ((int)EVVOZO.PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
+            int_ymat[2, 2] = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
             int_ymat[2, 3] = 0;
             int_ymat[3, 0] = 0;
             int_ymat[3, 1] = 0;
@@ -596,17 +586,17 @@ namespace EVVOZO
             {
                 a_rad = 1;
             }
-            t = ((int)EVVOZO.PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad)] << 11) / 32000;
+            t = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad)] << 11) / 32000;
             if (a_rad < 0)
             {
                 t = 0 - t;
             }
-            int_zmat[0, 0] = ((int)EVVOZO.PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
+            int_zmat[0, 0] = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
             int_zmat[0, 1] = t;
             int_zmat[0, 2] = 0;
             int_zmat[0, 3] = 0;
             int_zmat[1, 0] = -t;
-            int_zmat[1, 1] = ((int)EVVOZO.PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
+            int_zmat[1, 1] = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
             int_zmat[1, 2] = 0;
             int_zmat[1, 3] = 0;
             int_zmat[2, 0] = 0;

@@ -7,6 +7,12 @@ namespace PPM
 {
   public partial class PPMOBILE_DIALOG : Form
   {
+    // Projektfenster: im Theater alle MDI-Fenster, im Einzelprogramm nur der Owner
+    private Form[] Projektfenster
+    {
+      get { return (Owner.MdiParent != null) ? Owner.MdiParent.MdiChildren : new Form[] { Owner }; }
+    }
+
     // Delegate zum Aufruf von LoadHandler
     public void LoadHandler(object obj, EventArgs ea)
     {
@@ -167,7 +173,7 @@ namespace PPM
         if (ea.CloseReason == CloseReason.FormOwnerClosing)
         {
           // Projektfenster holen
-          foreach (BASISPROJEKT PProj in Owner.MdiParent.MdiChildren)
+          foreach (BASISPROJEKT PProj in Projektfenster)
           {
             PPMPrj = PProj as PERPETUUM_MOBILE;
             if (PPMPrj != null)
@@ -209,7 +215,7 @@ namespace PPM
           {
             Th_Prj.TheaterGlobals.PPMobile_Dialog = null;
           }
-          foreach (BASISPROJEKT PProj in Owner.MdiParent.MdiChildren)
+          foreach (BASISPROJEKT PProj in Projektfenster)
           {
             PPMPrj = PProj as PERPETUUM_MOBILE;
             if (PPMPrj != null)
@@ -256,7 +262,7 @@ namespace PPM
       try 
       {
         // Projekt die Anweisung geben
-        foreach (BASISPROJEKT PProj in Owner.MdiParent.MdiChildren)
+        foreach (BASISPROJEKT PProj in Projektfenster)
         {
           if (PProj is PERPETUUM_MOBILE)
           {
@@ -281,7 +287,7 @@ namespace PPM
       {
         PERPETUUM_MOBILE PPMPrj = null;
         // Alle offenen Projekte die Anweisung auf Abbruch geben
-        foreach (BASISPROJEKT PProj in Owner.MdiParent.MdiChildren)
+        foreach (BASISPROJEKT PProj in Projektfenster)
         {
             if (PProj is PERPETUUM_MOBILE)
             {

@@ -1,13 +1,6 @@
 using System;
 using System.Windows.Forms;
-using jkBASIS;
 using zenraTra;
-using jkCOMMON;
-using jkDDraw;
-using jkRENDER;
-using Microsoft.DirectX;
-using Microsoft.DirectX.DirectSound;
-using PPMBIBL;
 namespace PPM
 {
 	//================

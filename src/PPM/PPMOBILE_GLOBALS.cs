@@ -436,4 +436,19 @@ namespace PPM
             GrdfWfl2 = Color.FromArgb(255, 255, 0);
         }
     }
+
+    // Klangnummern der Klangdateien je Thema (DIRECTSOUND.Sound_Play)
+    public enum PPM_KSTDEF { Sonderklang1 = 1, Sonderklang2, Sonderklang3, Sonderklang4, Sonderklang5, Sonderklang6, Sonderklang7, Sonderklang8, Sonderklang9 }
+
+    // getroffene Wand (PPMKUGEL.Wand)
+    public enum WAND { WAND_KEINE = 0, WAND_L = 1, WAND_R = 2, WAND_BO = 3, WAND_U = 4, WAND_S = 5, WAND_V = 6 }
+
+    // Objektarten als Bitmaske (PPMOBILE_GLOBALS.Objekt_Art)
+    public enum OBJART { ObjArt_Kugel = 1, ObjArt_Tetra = 2, ObjArt_KugTetra = 3, ObjArt_Wuerfel = 4, ObjArt_KugWuerfel = 5, ObjArt_TetraWuerfel = 6, ObjArt_Fourier = 7 }
+
+    // Zuschauerposition (PPMOBILE_GLOBALS.Positionsmodus)
+    public enum ZUSPNT_MODUS { MD_FEST = 1, MD_WANDERND = 3, MD_BEW_GEG = 4 }
+
+    // Raumgrafik ohne eigene Wandgrafik (PPMOBILE_GLOBALS.Raumgrafik)
+    public enum RAUM_ZWEITE_GRAFIKAM { MDZG_GANZBILD = 3, MDZG_UEBERLAGERN_ZAEHLEN = 4 }
 }

@@ -1099,11 +1099,14 @@ namespace PPM
           PPMGlobals.Ballanordnung = GetPPInt(sektion, schluessel, 2, PPMGlobals.PPM_Dateiname.ToString());
 
           schluessel = "Ballbewegung_X";
-          PPMGlobals.Ballbewegung.X = GetPPInt(sektion, schluessel, 1, PPMGlobals.PPM_Dateiname.ToString());
+          GetPPString(sektion, schluessel, "1", wert, 20, PPMGlobals.PPM_Dateiname.ToString());
+          PPMGlobals.Ballbewegung.X = Convert.ToSingle(wert.ToString());
           schluessel = "Ballbewegung_Y";
-          PPMGlobals.Ballbewegung.Y = GetPPInt(sektion, schluessel, 0, PPMGlobals.PPM_Dateiname.ToString());
+          GetPPString(sektion, schluessel, "0", wert, 20, PPMGlobals.PPM_Dateiname.ToString());
+          PPMGlobals.Ballbewegung.Y = Convert.ToSingle(wert.ToString());
           schluessel = "Ballbewegung_Z";
-          PPMGlobals.Ballbewegung.Z = GetPPInt(sektion, schluessel, 0, PPMGlobals.PPM_Dateiname.ToString());
+          GetPPString(sektion, schluessel, "0", wert, 20, PPMGlobals.PPM_Dateiname.ToString());
+          PPMGlobals.Ballbewegung.Z = Convert.ToSingle(wert.ToString());
 
           schluessel = "Bbw_zufaellig";
           zahl = GetPPInt(sektion, schluessel, 0, PPMGlobals.PPM_Dateiname.ToString());

@@ -16,10 +16,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Media;
 using System.Text;
-using System.Runtime.CompilerServices;
-using System.CodeDom.Compiler;
-using System.Security;
-using System.Security.Permissions;
 using zenraTra;
 
 namespace TheaterPrj

@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using TheaterPrj.GlobalStrings;
 
 namespace TheaterPrj
@@ -14,42 +13,42 @@ namespace TheaterPrj
 		{
 			BasisTexte[ (int)C_Languages.english , 0]= @"WelbeRel Theater";
 			BasisTexte[ (int)C_Languages.english , 1]= @"MDI-Forms Management for almezo Programs under .Net !" + Environment.NewLine + Environment.NewLine +
-				@"Please visit our Download-Shop and our side for developers on www.almezo.example";
+				@"Please visit our Download-Shop and our side for developers on www.vendor.example";
 			BasisTexte[ (int)C_Languages.english , 2]= @"WelbeRel Theater ready...";
 			BasisTexte[ (int)C_Languages.english , 3]= @"Explanations to the menu selection";
 			BasisTexte[ (int)C_Languages.english , 4]= @"WelbeRel Theater (Test version)";
  
 			BasisTexte[(int)C_Languages.german,0]= @"WelbeRel Theater";
 			BasisTexte[(int)C_Languages.german,1]= @"MDI-Formenverwaltung für almezo Programme unter .Net !" + Environment.NewLine + Environment.NewLine +
-				@"Bitte besuchen Sie unseren Download-Shop und unsere Seite für Entwickler auf www.almezo.example";
+				@"Bitte besuchen Sie unseren Download-Shop und unsere Seite für Entwickler auf www.vendor.example";
 			BasisTexte[(int)C_Languages.german,2]= @"WelbeRel Theater bereit...";
 			BasisTexte[(int)C_Languages.german,3]= @"Erläuterungen zur Menü-Auswahl";
 			BasisTexte[(int)C_Languages.german,4]= @"WelbeRel Theater (Testversion)";
  
 			BasisTexte[ (int)C_Languages.spanish , 0]= @"WelbeRel Teatro";
 			BasisTexte[ (int)C_Languages.spanish , 1]= @"¡ MDI-Formas Dirección para los Programas de almezo bajo .Net !" + Environment.NewLine + Environment.NewLine +
-				@"Por favor visite nuestro Descargar-tienda y nuestro lado para diseñadores en www.almezo.example";
+				@"Por favor visite nuestro Descargar-tienda y nuestro lado para diseñadores en www.vendor.example";
 			BasisTexte[ (int)C_Languages.spanish , 2]= @"WelbeRel Teatro dispuesto...";
 			BasisTexte[ (int)C_Languages.spanish , 3]= @"Explicaciones al menú-selección";
 			BasisTexte[ (int)C_Languages.spanish , 4]= @"WelbeRel Teatro (Prueba versión)";
  
 			BasisTexte[ (int)C_Languages.portuguese , 0]= @"WelbeRel Teatro";
 			BasisTexte[ (int)C_Languages.portuguese , 1]= @"MDI-Foms Administração para Programas de almezo debaixo de .Net !" + Environment.NewLine + Environment.NewLine +
-				@"Por favor visita nosso Baixar-loja e nosso lado para fomentador em www.almezo.example";
+				@"Por favor visita nosso Baixar-loja e nosso lado para fomentador em www.vendor.example";
                         BasisTexte[ (int)C_Languages.portuguese , 2]= @"WelbeRel Teatro disposto...";
 			BasisTexte[ (int)C_Languages.portuguese , 3]= @"Explicações para a cardápio-seleção";
 			BasisTexte[ (int)C_Languages.portuguese , 4]= @"WelbeRel Teatro (Teste versão)";
  
 			BasisTexte[ (int)C_Languages.italian , 0]= @"WelbeRel Teatro";
 			BasisTexte[ (int)C_Languages.italian , 1]= @"MDI-Forme Gestione per almezo attento Programmi sotto .Net !" + Environment.NewLine + Environment.NewLine +
-				@"Per favore visiti nostro Scarica-negozio e nostro lato per sviluppatore su www.almezo.example";
+				@"Per favore visiti nostro Scarica-negozio e nostro lato per sviluppatore su www.vendor.example";
 			BasisTexte[ (int)C_Languages.italian , 2]= @"WelbeRel Teatro disposto...";
 			BasisTexte[ (int)C_Languages.italian , 3]= @"Spiegazioni alla menu-selezione";
 			BasisTexte[ (int)C_Languages.italian , 4]= @"WelbeRel Teatro (Prova versione)";
  
 			BasisTexte[ (int)C_Languages.french , 0]= @"WelbeRel Théâtre";
 			BasisTexte[ (int)C_Languages.french , 1]= @"MDI-Formes Gestion pour almezo Programme sous .Net !" + Environment.NewLine + Environment.NewLine +
-				@"S'il vous plaît visite notre Téléchargez le magasin et notre côté pour développeurs sur www.almezo.example";
+				@"S'il vous plaît visite notre Téléchargez le magasin et notre côté pour développeurs sur www.vendor.example";
 			BasisTexte[ (int)C_Languages.french , 2]= @"WelbeRel Théâtre prêt...";
 			BasisTexte[ (int)C_Languages.french , 3]= @"Explications au choix de menu";
 			BasisTexte[ (int)C_Languages.french , 4]= @"WelbeRel Théâtre (Version de test)";

@@ -76,7 +76,7 @@ namespace zenraTra
                 BSSensor = null;
                 return false;
             }
-            return true;
+            return BSSensor != null;
         }
 
         public virtual void BSSensor_Handler(object sender, EventArgs ea)
@@ -140,7 +140,7 @@ namespace zenraTra
                 Lichtsensor = null;
                 return false;
             }
-            return true;
+            return Lichtsensor != null;
         }
 
         public virtual void Lichtsensor_Handler(object sender, EventArgs ea)
@@ -643,6 +643,14 @@ namespace zenraTra
             FormPanel.MouseDown += new MouseEventHandler(PanelOnMouseDown);
             FormPanel.MouseMove += new MouseEventHandler(PanelOnMouseMove);
             FormPanel.Scroll += new ScrollEventHandler(PanelOnScroll);
+            FormPanel.Layout += new LayoutEventHandler(PanelOnLayout);
+        }
+
+        //Mono blendet Rollbalken eines Panels ohne AutoScroll beim Layout aus
+        void PanelOnLayout(object obj, LayoutEventArgs lea)
+        {
+            if (BGlobals.Image_Anzeige == true)
+                BasisProcs.Rollbalkenverw();
         }
 
         //------------------------------------------------------------------------------------------
@@ -802,6 +810,7 @@ namespace zenraTra
                 //------------------------------------------------------------------------------------------
                 //Exception StreamWriter
                 //------------------------------------------------------------------------------------------
+                if (MdiParent != null)
                 foreach (Form mdiChild in MdiParent.MdiChildren)
                 {//schon haupt-Form vorhanden?(ggf. über Teilform)
                     if (((BASISPROJEKT)mdiChild).BGlobals.SWriter != null)
@@ -967,6 +976,11 @@ namespace zenraTra
                     BasisProcs.Rollbalkenverw();
                 ThreadSynchroEnde();    //Multithreading: Ende Synchroblock
             }
+        }
+
+        internal void PanelNeuZeichnen()
+        {
+            PanelOnResize(BGlobals.FormPanel, EventArgs.Empty);
         }
 
         protected virtual void FormOnMove(object obj, EventArgs ea)
@@ -1196,7 +1210,7 @@ namespace zenraTra
                         BGlobals.BasisKontextMenue = null;
                     }
                     //StreamWriter für Ausnahmeprotokollierung (nur bei letzter Form)
-                    if (MdiParent.MdiChildren.Length <= 1 && BGlobals.SWriter != null)
+                    if ((MdiParent == null || MdiParent.MdiChildren.Length <= 1) && BGlobals.SWriter != null)
                     {
                         BGlobals.SWriter.Close();
                         BGlobals.SWriter.Dispose();
