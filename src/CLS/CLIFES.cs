@@ -79,7 +79,10 @@ namespace CLS
 				}
 			}
 
-			if (!Zeilenrechnung && (CLSGlobals.GenNull || CLSGlobals.AktGen || (Gestalten_Neu & 128) != 0 || CLSGlobals.ausgestorben))
+			bool Eingabemodus = !Zeilenrechnung && (CLSGlobals.GenNull || CLSGlobals.AktGen || (Gestalten_Neu & 128) != 0 || CLSGlobals.ausgestorben);
+			if (Eingabemodus && CLSGlobals.Ausgabezwang && CLSGlobals.ZellenAnz > 0 && !CLSGlobals.HzGenNull && (Gestalten_Neu & 128) == 0 && !CLSGlobals.ausgestorben)
+				CLSGlobals.Aktion = 2;	// Zellen neu zeichnen, danach weiter Eingabe
+			if (Eingabemodus && CLSGlobals.Aktion != 2)
 			{
 				CLSGlobals.Aktion = 4;
 				Eingabe();

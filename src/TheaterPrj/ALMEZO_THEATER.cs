@@ -1280,13 +1280,13 @@ namespace TheaterPrj
             // Items 6 and 7 act on open children and are enabled only when at least one exists.
             if (this.MdiChildren.Length > 0)
             {
-                TheaterGlobals.HauptMenue.MenuItems[0].MenuItems[6].Enabled = true;
-                TheaterGlobals.HauptMenue.MenuItems[0].MenuItems[7].Enabled = true;
+                ((MenuItem)obj).MenuItems[6].Enabled = true;
+                ((MenuItem)obj).MenuItems[7].Enabled = true;
             }
             else
             {
-                TheaterGlobals.HauptMenue.MenuItems[0].MenuItems[6].Enabled = false;
-                TheaterGlobals.HauptMenue.MenuItems[0].MenuItems[7].Enabled = false;
+                ((MenuItem)obj).MenuItems[6].Enabled = false;
+                ((MenuItem)obj).MenuItems[7].Enabled = false;
             }
 		}
 
@@ -1410,8 +1410,8 @@ namespace TheaterPrj
             // re-enables them, but a rebuilt menu starts with new items.
             if (TheaterGlobals.TESTVERSION)
                 {
-                TheaterGlobals.HauptMenue.MenuItems[0].MenuItems[4].MenuItems[7].Enabled = false;
-                TheaterGlobals.HauptMenue.MenuItems[0].MenuItems[4].MenuItems[8].Enabled = false;
+                ((MenuItem)obj).MenuItems[7].Enabled = false;
+                ((MenuItem)obj).MenuItems[8].Enabled = false;
             }
 		}
 
@@ -1494,30 +1494,31 @@ namespace TheaterPrj
         protected virtual void FormenMenueOnPopup(Object obj, EventArgs ea)
 		{
 			// Arrange, minimise, restore and close items need at least one child; index 4, the
-			// status-bar toggle, is left untouched.
+			// status-bar toggle, only gets its check mark (the shown menu may be a merged copy).
+			((MenuItem)obj).MenuItems[4].Checked = TheaterGlobals.StBarAnzeige;
 			if (this.MdiChildren.Length > 0)
 			{
-                TheaterGlobals.HauptMenue.MenuItems[1].MenuItems[0].Enabled = true;
-                TheaterGlobals.HauptMenue.MenuItems[1].MenuItems[1].Enabled = true;
-                TheaterGlobals.HauptMenue.MenuItems[1].MenuItems[2].Enabled = true;
+                ((MenuItem)obj).MenuItems[0].Enabled = true;
+                ((MenuItem)obj).MenuItems[1].Enabled = true;
+                ((MenuItem)obj).MenuItems[2].Enabled = true;
 
-                TheaterGlobals.HauptMenue.MenuItems[1].MenuItems[5].Enabled = true;
-                TheaterGlobals.HauptMenue.MenuItems[1].MenuItems[6].Enabled = true;
+                ((MenuItem)obj).MenuItems[5].Enabled = true;
+                ((MenuItem)obj).MenuItems[6].Enabled = true;
 
-                TheaterGlobals.HauptMenue.MenuItems[1].MenuItems[8].Enabled = true;
-                TheaterGlobals.HauptMenue.MenuItems[1].MenuItems[9].Enabled = true;
+                ((MenuItem)obj).MenuItems[8].Enabled = true;
+                ((MenuItem)obj).MenuItems[9].Enabled = true;
 			}
 			else
 			{
-                TheaterGlobals.HauptMenue.MenuItems[1].MenuItems[0].Enabled = false;
-                TheaterGlobals.HauptMenue.MenuItems[1].MenuItems[1].Enabled = false;
-                TheaterGlobals.HauptMenue.MenuItems[1].MenuItems[2].Enabled = false;
+                ((MenuItem)obj).MenuItems[0].Enabled = false;
+                ((MenuItem)obj).MenuItems[1].Enabled = false;
+                ((MenuItem)obj).MenuItems[2].Enabled = false;
 
-                TheaterGlobals.HauptMenue.MenuItems[1].MenuItems[5].Enabled = false;
-                TheaterGlobals.HauptMenue.MenuItems[1].MenuItems[6].Enabled = false;
+                ((MenuItem)obj).MenuItems[5].Enabled = false;
+                ((MenuItem)obj).MenuItems[6].Enabled = false;
 
-                TheaterGlobals.HauptMenue.MenuItems[1].MenuItems[8].Enabled = false;
-                TheaterGlobals.HauptMenue.MenuItems[1].MenuItems[9].Enabled = false;
+                ((MenuItem)obj).MenuItems[8].Enabled = false;
+                ((MenuItem)obj).MenuItems[9].Enabled = false;
 			}
 		}
 

@@ -637,7 +637,7 @@ namespace zenraTra
             FormPanel.AutoScroll = false;
             VSProps = new System.Windows.Forms.VScrollProperties(FormPanel);
             HSProps = new System.Windows.Forms.HScrollProperties(FormPanel);
-            FormPanel.Resize += new EventHandler(PanelOnResize);
+            FormPanel.SizeChanged += new EventHandler(PanelOnResize);
             /*Form*/this.Move += new EventHandler(FormOnMove);
             FormPanel.Paint += new PaintEventHandler(PanelOnPaint);
             FormPanel.MouseDown += new MouseEventHandler(PanelOnMouseDown);
@@ -852,6 +852,7 @@ namespace zenraTra
                 ErzeugeFormPanel(out BGlobals.FormPanel, out BGlobals.VSProps, out BGlobals.HSProps);
                 ErzeugeStatusBar(out BGlobals.StBar);
                 ErzeugeFormMenues(ref BGlobals.BasisHauptMenue, ref BGlobals.BasisKontextMenue, BGlobals.User_Language);
+                PanelOnResize(BGlobals.FormPanel, EventArgs.Empty);    //Zeichenfläche auch ohne Größenänderung (Statusleiste ausgeblendet)
 
                 //------------------------------------------------------------------------------------------
                 //Thread erzeugen und starten
@@ -1253,7 +1254,9 @@ namespace zenraTra
         protected virtual void HauptMenueOnSelect(object obj, EventArgs ea)
         {
             MenuItem item = (MenuItem)obj;
-            BGlobals.StBar.Panels[0].Text = BASIS_MENUE_TEXTE.HauptMenueTexte[BGlobals.User_Language - 1, item.Index, 1];
+            //im MDI-Fenster stehen die eigenen Hauptmenüs hinter denen des Hauptfensters
+            Int32 Index = item.Index - item.Parent.MenuItems.Count + BASIS_MENUE_TEXTE.HauptMenueTexte.GetLength(1);
+            BGlobals.StBar.Panels[0].Text = BASIS_MENUE_TEXTE.HauptMenueTexte[BGlobals.User_Language - 1, Index, 1];
         }
 
         //------------------------------------------------------------------------------------------
@@ -1610,8 +1613,8 @@ namespace zenraTra
                         Image BitmapImage = Image.FromFile(BitmapOeffnen.FileName);
                         BGlobals.BasisBitmap = new Bitmap(BitmapImage);
                         BitmapImage.Dispose();
+                        BGlobals.BitmapGrafik = Graphics.FromImage(BGlobals.BasisBitmap);   //nicht aus indizierter (GIF-)Animation
                     }
-                    BGlobals.BitmapGrafik = Graphics.FromImage(BGlobals.BasisBitmap);
                     BGlobals.Image_Anzeige = true;
                     BasisProcs.Rollbalkenverw();    //Größe des Bildes
 

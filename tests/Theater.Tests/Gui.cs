@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -21,26 +22,34 @@ namespace Theater.Tests
         /// <summary>Answer to a modal form: return true when handled, else it is closed.</summary>
         public static Func<Form, bool> Antwort;
 
-        static Gui()
+        static readonly object Sperre = new object();
+
+        static void Starten()
         {
-            // the programs read and write below Application.StartupPath (here the test host's folder)
-            foreach (string Ordner in new[] { "Init_Daten", "Konfigurationen", "Rechnen", "Paletten_Grafikliste", "Animationen" })
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, Ordner));
-            var bereit = new ManualResetEvent(false);
-            var t = new Thread(() =>
+            lock (Sperre)
             {
-                Bote = new Control();
-                Bote.CreateControl();
-                var Waechter = new System.Windows.Forms.Timer { Interval = 100 };
-                Waechter.Tick += Beantworten;
-                Waechter.Start();
-                bereit.Set();
-                Application.Run();
-            });
-            t.IsBackground = true;
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            bereit.WaitOne();
+                if (Bote != null)
+                    return;
+                // the programs read and write below Application.StartupPath (here the test host's folder)
+                foreach (string Ordner in new[] { "Init_Daten", "Konfigurationen", "Rechnen", "Paletten_Grafikliste", "Animationen" })
+                    Directory.CreateDirectory(Path.Combine(Application.StartupPath, Ordner));
+                var bereit = new ManualResetEvent(false);
+                var t = new Thread(() =>
+                {
+                    var b = new Control();
+                    IntPtr h = b.Handle;
+                    var Waechter = new System.Windows.Forms.Timer { Interval = 100 };
+                    Waechter.Tick += Beantworten;
+                    Waechter.Start();
+                    Bote = b;
+                    bereit.Set();
+                    Application.Run();
+                });
+                t.IsBackground = true;
+                t.SetApartmentState(ApartmentState.STA);
+                t.Start();
+                bereit.WaitOne();
+            }
         }
 
         static void Beantworten(object s, EventArgs e)
@@ -50,7 +59,8 @@ namespace Theater.Tests
                 if (!f.Modal || !f.Visible)
                     continue;
                 lock (meldungen)
-                    meldungen.Add(f.Text + ": " + string.Join(" ", Alle(f).Select(c => c.Text)));
+                    meldungen.Add(f.Text + ": " + (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)
+                        ?? string.Join(" ", Alle(f).Select(c => c.Text))));
                 if (Antwort == null || !Antwort(f))
                     f.Close();
             }
@@ -77,9 +87,17 @@ namespace Theater.Tests
             }
         }
 
-        public static void Run(Action a) => Bote.Invoke(a);
+        public static void Run(Action a)
+        {
+            Starten();
+            Bote.Invoke(a);
+        }
 
-        public static T Run<T>(Func<T> f) => (T)Bote.Invoke(f);
+        public static T Run<T>(Func<T> f)
+        {
+            Starten();
+            return (T)Bote.Invoke(f);
+        }
 
         /// <summary>Lets the programs run for a while.</summary>
         public static void Warten(int ms) => Thread.Sleep(ms);
@@ -107,6 +125,18 @@ namespace Theater.Tests
                     item = item.MenuItems[Pfad[i]];
                 item.PerformClick();
             });
+        }
+
+        /// <summary>Answers a file dialog with the given path (Save/Open); false when d is none.</summary>
+        public static bool DateiWaehlen(Form d, string Pfad)
+        {
+            ComboBox Name = Alle(d).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            Button Ok = Alle(d).OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
+            if (Name == null || Ok == null)
+                return false;
+            Name.Text = Pfad;
+            Ok.PerformClick();
+            return true;
         }
 
         public static string Datei(string Name) => Path.Combine(Application.StartupPath, Name);
