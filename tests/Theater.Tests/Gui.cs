@@ -139,6 +139,26 @@ namespace Theater.Tests
             return true;
         }
 
+        /// <summary>Starts the Theater as Main does and waits until its licence check has made it the test version.</summary>
+        public static TheaterPrj.ALMEZO_THEATER Theater()
+        {
+            Antwort = null;
+            var t = Run(() => { var x = new TheaterPrj.ALMEZO_THEATER(); x.Show(); return x; });
+            Assert.True(Bis(() => t.TheaterGlobals.TESTVERSION && t.TheaterGlobals.HauptMenue != null, 20000));
+            Warten(300);
+            Meldungen();
+            return t;
+        }
+
+        /// <summary>Programme > Blocker Ebenen (0), Color LIFE Sound (1), Perpetuum Mobile (2): the new child, once it draws.</summary>
+        public static T Kind<T>(TheaterPrj.ALMEZO_THEATER t, int Programm) where T : zenraTra.BASISPROJEKT
+        {
+            int Anzahl = Run(() => t.MdiChildren.Length);
+            Klick(t.TheaterGlobals.HauptMenue, 0, Programm);
+            Assert.True(Bis(() => t.MdiChildren.Length > Anzahl && t.ActiveMdiChild is T k && k.BGlobals.BasisBitmap != null, 20000));
+            return Run(() => (T)t.ActiveMdiChild);
+        }
+
         public static string Datei(string Name) => Path.Combine(Application.StartupPath, Name);
     }
 }
