@@ -242,7 +242,7 @@ namespace CLS
             int i, j, listenindex, listen_anzahl = 8;
             if (Dir.Exists)
             {
-               FileInfo[] DatInfo = Dir.GetFiles("*.pal");
+               FileInfo[] DatInfo = Array.FindAll(Dir.GetFiles(), f => f.Extension.ToLower() == ".pal");
                bool alles_vorhanden;
                // listen_anzahl keeps its value 8 when the folder is absent; it then only feeds the
                // PalettenListenIndex check below.
@@ -892,6 +892,7 @@ namespace CLS
             BGlobals.FormPanel.BeginInvoke(rbvdg, new object[] { VertRbGr, HorzRbGr, AbgriffPos, Aktualisieren });
             return;
          }
+         BGlobals.FormPanel.SuspendLayout(); // kein Layout, das die Rollbalken wieder ausblendet (Mono)
          try
          {
             if ((VertRbGrAlt.X != VertRbGr.X || VertRbGrAlt.Y != VertRbGr.Y || AbgriffPosAlt.Y != AbgriffPos.Y) | Aktualisieren)
@@ -942,6 +943,10 @@ namespace CLS
          catch (Exception ex)
          {
             BPrj.Ausnahmeprotokollierung(ex, true);
+         }
+         finally
+         {
+            BGlobals.FormPanel.ResumeLayout(false);
          }
       }
 

@@ -354,7 +354,7 @@ namespace CLS
 					DirectoryInfo Dir = new DirectoryInfo(CLSGlobals.ProgOrdnerpfad + "\\Paletten_Grafikliste");
 					if (Dir.Exists)
 					{
-						FileInfo[] DatInfo = Dir.GetFiles("*.pal");
+						FileInfo[] DatInfo = Array.FindAll(Dir.GetFiles(), f => f.Extension.ToLower() == ".pal");
 						for (int i = 0; i < DatInfo.Length && i < CLSGlobals.ZPal_Palettenordner.Length; i++)
 						{
 							Paletten_ComboBox.Items.Add(Path.GetFileNameWithoutExtension(DatInfo[i].Name));
