@@ -274,7 +274,7 @@ namespace BLE
                     BGlobals.BasisHauptMenue.MenuItems[(int)HMENU_START.SPIELEINSTELLUNGEN].MenuItems[(int)HMENUEINSTTEXTE.SPIELSTUFE].MenuItems[Spielstufe_Privat].Checked = false;
                     BGlobals.BasisKontextMenue.MenuItems[tiefe].MenuItems[Spielstufe_Privat].Checked = false;
                 }
-                Spielstufe_Privat = value;
+                Spielstufe_Privat = (value < 0 || value > 5) ? 2 : value;
                 if ((BGlobals.BasisHauptMenue != null) && (BGlobals.BasisKontextMenue != null))
                 {
                     BGlobals.BasisHauptMenue.MenuItems[(int)HMENU_START.SPIELEINSTELLUNGEN].MenuItems[(int)HMENUEINSTTEXTE.SPIELSTUFE].MenuItems[Spielstufe_Privat].Checked = true;

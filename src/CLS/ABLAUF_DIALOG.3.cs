@@ -543,7 +543,7 @@ namespace CLS {
 		private void Rechenregel_ComboBox_SelectedIndexChanged(object sender, EventArgs e) {
 			string reReg;
 
-			if (GenerationenInit || (CLSGlobals.RRIndex == Rechenregel_ComboBox.SelectedIndex)) return;
+			if (GenerationenInit || (CLSGlobals.RRIndex == Rechenregel_ComboBox.SelectedIndex) || Rechenregel_ComboBox.SelectedIndex < 0) return; // Mono: Items.RemoveAt meldet -1
 
 			BGlobals.BPrj.ThreadSynchroStart();
 

@@ -703,7 +703,7 @@ namespace CLS
 			{
 				ThreadSynchroStart();
 
-				if ( BGlobals.SymbolSize )
+				if ( BGlobals.SymbolSize && WindowState != FormWindowState.Minimized ) // Mono: weiteres OnResize im Symbolzustand
 				{
 					Titeltext();
 				}
