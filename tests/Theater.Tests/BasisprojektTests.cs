@@ -11,6 +11,8 @@ namespace Theater.Tests
     public class BasisprojektTests
     {
         static readonly string Initdatei = Gui.Datei("Init_Daten/Init_Daten.bin");
+        // a folder of its own: the file dialogs list the folder they open in
+        static readonly string Ordner = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "Basisprojekt_Tests")).FullName;
 
         internal static BASISPROJEKT Starten(bool Neu = true)
         {
@@ -145,7 +147,7 @@ namespace Theater.Tests
             {
                 foreach (string Endung in new[] { "png", "bmp" })
                 {
-                    string Pfad = Path.Combine(Path.GetTempPath(), "basis_test." + Endung);
+                    string Pfad = Path.Combine(Ordner, "basis_test." + Endung);
                     File.Delete(Pfad);
                     Gui.Antwort = d => Gui.DateiWaehlen(d, Pfad);
                     Gui.Klick(f.BGlobals.BasisHauptMenue, 1, (int)Basismenues.Speichern);
@@ -163,12 +165,12 @@ namespace Theater.Tests
         [Fact]
         public void Bild_oeffnen_mit_Rollbalken_Tasten_Rad_und_GIF()
         {
-            string Gross = Path.Combine(Path.GetTempPath(), "gross.png");
+            string Gross = Path.Combine(Ordner, "gross.png");
             using (var b = new Bitmap(1500, 1100))
                 b.Save(Gross, System.Drawing.Imaging.ImageFormat.Png);
-            string Kein = Path.Combine(Path.GetTempPath(), "keinbild.png");
+            string Kein = Path.Combine(Ordner, "keinbild.png");
             File.WriteAllText(Kein, "kein Bild");
-            string Gif = Path.Combine(Path.GetTempPath(), "anim.gif");
+            string Gif = Path.Combine(Ordner, "anim.gif");
             File.WriteAllBytes(Gif, Convert.FromBase64String(
                 "R0lGODlhAgACAPAAAP8AAAAAACH/C05FVFNDQVBFMi4wAwEAAAAh+QQECgAAACwAAAAAAgACAAACAoRRACH5BAQKAAAALAAAAAACAAIAgAAA/wAAAAIChFEAOw=="));
             BASISPROJEKT f = Starten();

@@ -299,7 +299,7 @@ namespace Theater.Tests
         [Fact]
         public void Reaktionsspiel_und_ppm_Dateien_gesperrt_der_Code_dahinter_speichert_und_laedt()
         {
-            string Datei = Path.Combine(Path.GetTempPath(), "ppm_test.ppm");
+            string Datei = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "PPM_Tests")).FullName, "ppm_test.ppm");
             File.Delete(Datei);
             PERPETUUM_MOBILE f = Allein();
             try
