@@ -238,7 +238,8 @@ namespace CLS
             BitBltKoord = Hz_p1;
             BitBltSize = Hz_p2;
 
-            if ((CLifeS_AUSGABE.Transfer & 2) != 0 || Ausgabezwang == true || (CLifeS_AUSGABE.NeueEingabe & 2) != 0 || CLSGlobals.Schrittweite > 1)
+            if ((CLifeS_AUSGABE.Transfer & 2) != 0 || Ausgabezwang == true || (CLifeS_AUSGABE.NeueEingabe & 2) != 0 || CLSGlobals.Schrittweite > 1 ||
+                SpaltenAnz <= 0 || ZeilenAnz <= 0)   // Muster aus dem Fenster gerollt: ganze Fläche, keine Bitmap ohne Größe
             {
                 BitBltKoord.X = 0;
                 BitBltKoord.Y = 0;

@@ -50,9 +50,10 @@ namespace CLS
 		// Ein Schritt des Arbeitsthreads: Speicher, Eingabe, eine Zeile rechnen oder ausgeben, Klang.
 		public void CLifeS()
 		{
+			bool HzGenNull = CLSGlobals.HzGenNull;	// das Menü setzt es aus dem UI-Thread
 			if (!Zeilenrechnung)
 			{
-				if (CLSGlobals.HzGenNull)
+				if (HzGenNull)
 				{	// Generation 0: nach Gestaltungsneustart Anfangsrechenregel zurück, Matrix löschen
 					if ((Gestalten_Neu & 128) != 0 && CLSGlobals.Gestalten && !CLSGlobals.ausRRListe)
 					{
@@ -80,6 +81,7 @@ namespace CLS
 			}
 
 			bool Eingabemodus = !Zeilenrechnung && (CLSGlobals.GenNull || CLSGlobals.AktGen || (Gestalten_Neu & 128) != 0 || CLSGlobals.ausgestorben);
+			if (CLSGlobals.HzGenNull && !HzGenNull) return;	// erst löschen, dann Eingabe
 			if (Eingabemodus && CLSGlobals.Ausgabezwang && CLSGlobals.ZellenAnz > 0 && !CLSGlobals.HzGenNull && (Gestalten_Neu & 128) == 0 && !CLSGlobals.ausgestorben)
 				CLSGlobals.Aktion = 2;	// Zellen neu zeichnen, danach weiter Eingabe
 			if (Eingabemodus && CLSGlobals.Aktion != 2)

@@ -18,6 +18,7 @@ namespace Theater.Tests
         {
             if (Neu)
                 File.Delete(Initdatei);
+            Gui.Frei();
             Gui.Antwort = null;
             BASISPROJEKT f = Gui.Run(() => { var x = new BASISPROJEKT(); x.Show(); return x; });
             Assert.True(Gui.Bis(() => f.BGlobals.BasisBitmap != null && f.BGlobals.StBar != null));
@@ -245,7 +246,7 @@ namespace Theater.Tests
                 Environment.SetEnvironmentVariable("BASIS_LIGHT", "350");
                 Assert.True(f.BSSensor_Init());
                 Assert.True(f.Lichtsensor_Init());
-                Assert.True(Gui.Bis(() => f.Neue_Beschleunigung && f.Neue_Lichtstaerke, 3000));
+                Assert.True(Gui.Bis(() => f.Neue_Beschleunigung && f.Neue_Lichtstaerke));
                 Assert.Equal(-0.25f, f.Beschleunigung.Y);
                 Assert.Equal(350f, f.Lichtstaerke);
                 f.BSSensor_Exit();

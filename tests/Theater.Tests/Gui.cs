@@ -33,6 +33,10 @@ namespace Theater.Tests
                 // the programs read and write below Application.StartupPath (here the test host's folder)
                 foreach (string Ordner in new[] { "Init_Daten", "Konfigurationen", "Rechnen", "Paletten_Grafikliste", "Animationen" })
                     Directory.CreateDirectory(Path.Combine(Application.StartupPath, Ordner));
+                // Mono's SoundPlayer plays through ALSA; with no sound card each sound spins a pool thread for ever: use ALSA's null device
+                string Alsa = Path.Combine(Path.GetTempPath(), "Theater_Tests_alsa.conf");
+                File.WriteAllText(Alsa, "pcm.!default { type null }\n");
+                Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Alsa);
                 var bereit = new ManualResetEvent(false);
                 var t = new Thread(() =>
                 {
@@ -52,15 +56,43 @@ namespace Theater.Tests
             }
         }
 
+        static readonly HashSet<Form> Offen = new HashSet<Form>();
+        static readonly List<zenraTra.BASISPROJEKT> Programme = new List<zenraTra.BASISPROJEKT>();
+
+        /// <summary>
+        /// Closes the exception log that closed programs left open, as the end of their process would: the last
+        /// MDI child closes it only when it closes alone, and one test process runs many program starts.
+        /// </summary>
+        public static void Frei()
+        {
+            Run(() =>
+            {
+                foreach (zenraTra.BASISPROJEKT p in Programme.Where(p => p.IsDisposed))
+                    p.BGlobals.SWriter?.Close();
+                Programme.RemoveAll(p => p.IsDisposed);
+            });
+        }
+
         static void Beantworten(object s, EventArgs e)
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            Offen.RemoveWhere(f => !f.Modal || !f.Visible);
+            foreach (Form f in Application.OpenForms.Cast<Form>().SelectMany(f => f.MdiChildren.Prepend(f)).ToArray())
             {
+                if (f is zenraTra.BASISPROJEKT p)
+                {
+                    if (!Programme.Contains(p))
+                        Programme.Add(p);
+                    // a paused Blocker Ebenen pops up its context menu, under Mono a nested menu loop: close it as the user would
+                    ContextMenu k = p.BGlobals.BasisKontextMenue;
+                    if (k != null && typeof(Menu).GetField("Wnd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(k) != null)
+                        typeof(ContextMenu).GetMethod("Hide", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(k, null);
+                }
                 if (!f.Modal || !f.Visible)
                     continue;
-                lock (meldungen)
-                    meldungen.Add(f.Text + ": " + (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)
-                        ?? string.Join(" ", Alle(f).Select(c => c.Text))));
+                if (Offen.Add(f))
+                    lock (meldungen)
+                        meldungen.Add(f.Text + ": " + (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)
+                            ?? string.Join(" ", Alle(f).Select(c => c.Text))));
                 if (Antwort == null || !Antwort(f))
                     f.Close();
             }
@@ -87,16 +119,18 @@ namespace Theater.Tests
             }
         }
 
-        public static void Run(Action a)
-        {
-            Starten();
-            Bote.Invoke(a);
-        }
+        public static void Run(Action a) => Run(() => { a(); return 0; });
 
+        /// <summary>Runs f on the UI thread; a UI thread that hangs fails the test instead of the whole run.</summary>
         public static T Run<T>(Func<T> f)
         {
             Starten();
-            return (T)Bote.Invoke(f);
+            if (!Bote.InvokeRequired)
+                return f();
+            IAsyncResult r = Bote.BeginInvoke(f);
+            if (!r.AsyncWaitHandle.WaitOne(120000))
+                throw new TimeoutException("UI thread does not answer");
+            return (T)Bote.EndInvoke(r);
         }
 
         /// <summary>Lets the programs run for a while.</summary>
@@ -134,6 +168,16 @@ namespace Theater.Tests
             Button Ok = Alle(d).OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
             if (Name == null || Ok == null)
                 return false;
+            // Mono's file view makes thumbnails on a thread that Invokes while it holds the lock the closing dialog
+            // takes: stop it first and answer on the next tick
+            Control Ansicht = Alle(d).FirstOrDefault(c => c.GetType().Name == "MWFFileView");
+            object Vorschau = Ansicht?.GetType().GetField("thumbCreator", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(Ansicht);
+            FieldInfo Halt = Vorschau?.GetType().GetField("stopped", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (Halt != null && !(bool)Halt.GetValue(Vorschau))
+            {
+                Halt.SetValue(Vorschau, true);
+                return true;
+            }
             Name.Text = Pfad;
             Ok.PerformClick();
             return true;
@@ -142,6 +186,7 @@ namespace Theater.Tests
         /// <summary>Starts the Theater as Main does and waits until its licence check has made it the test version.</summary>
         public static TheaterPrj.ALMEZO_THEATER Theater()
         {
+            Frei();
             Antwort = null;
             var t = Run(() => { var x = new TheaterPrj.ALMEZO_THEATER(); x.Show(); return x; });
             Assert.True(Bis(() => t.TheaterGlobals.TESTVERSION && t.TheaterGlobals.HauptMenue != null, 20000));

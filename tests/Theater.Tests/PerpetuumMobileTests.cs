@@ -30,6 +30,7 @@ namespace Theater.Tests
         {
             if (Neu)
                 File.Delete(Initdatei);
+            Gui.Frei();
             Gui.Antwort = null;
             return Bereit(Gui.Run(() => { var x = new PERPETUUM_MOBILE(); Vorher?.Invoke(x); x.Show(); return x; }));
         }

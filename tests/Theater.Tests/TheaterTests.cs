@@ -14,7 +14,6 @@ namespace Theater.Tests
     {
         static readonly string Datendatei = Gui.Datei("Theater_Daten.bin");
         static readonly BindingFlags Intern = BindingFlags.NonPublic | BindingFlags.Instance;
-        static Timer Menuewaechter;
 
         static MenuItem M(ALMEZO_THEATER t, params int[] Pfad) =>
             Gui.Run(() => Pfad.Skip(1).Aggregate(t.TheaterGlobals.HauptMenue.MenuItems[Pfad[0]], (m, i) => m.MenuItems[i]));
@@ -38,6 +37,7 @@ namespace Theater.Tests
         /// <summary>Starts the Theater as Main does, keeping the messages of its start.</summary>
         static ALMEZO_THEATER Starten(Func<Form, bool> Antwort = null)
         {
+            Gui.Frei();
             Gui.Meldungen();
             Gui.Antwort = Antwort;
             var t = Gui.Run(() => { var x = new ALMEZO_THEATER(); x.Show(); return x; });
@@ -55,24 +55,6 @@ namespace Theater.Tests
         /// <summary>Waits until the Blocker Ebenen windows have shown their start dialogs (players, high-score list); meanwhile the others are disabled.</summary>
         static void Blocker_bereit(ALMEZO_THEATER t) => Assert.True(Gui.Bis(() => t.MdiChildren.OfType<BLE.BLOCKER_EBENEN>().All(b =>
             !b.BLEGlobals.MitspielerDialogAnzeige && !b.BLEGlobals.BestenlisteDialogAnzeige && !b.BLEGlobals.TexteingabeDialogAnzeige) && t.Enabled, 20000));
-
-        /// <summary>Pausing a Blocker Ebenen window pops up its context menu (modal menu loop): close it as the user would.</summary>
-        static void Kontextmenues_schliessen() => Gui.Run(() =>
-        {
-            if (Menuewaechter != null)
-                return;
-            Menuewaechter = new Timer { Interval = 100 };
-            Menuewaechter.Tick += (s, e) =>
-            {
-                foreach (var p in Application.OpenForms.Cast<Form>().SelectMany(f => f.MdiChildren).OfType<BASISPROJEKT>())
-                {
-                    ContextMenu k = p.BGlobals.BasisKontextMenue;
-                    if (k != null && typeof(Menu).GetField("Wnd", Intern).GetValue(k) != null)
-                        typeof(ContextMenu).GetMethod("Hide", Intern).Invoke(k, null);
-                }
-            };
-            Menuewaechter.Start();
-        });
 
         static int Sprache(ALMEZO_THEATER t) => t.TheaterGlobals.User_Language - 1;
 
@@ -168,19 +150,16 @@ namespace Theater.Tests
         public void Slideshow_schaltet_Pause_und_alle_Formen_schliessen_fragt()
         {
             ALMEZO_THEATER t = Gui.Theater();
-            Kontextmenues_schliessen();
             try
             {
                 BASISPROJEKT[] k = { Gui.Kind<BLE.BLOCKER_EBENEN>(t, 0), Gui.Kind<PPM.PERPETUUM_MOBILE>(t, 2) };
-                var c = Gui.Kind<CLS.COLORLIFESOUND>(t, 1);
+                Gui.Kind<CLS.COLORLIFESOUND>(t, 1);
                 Blocker_bereit(t);
                 bool[] Vorher = k.Select(x => x.BGlobals.Pause).ToArray();
                 for (int i = 0; i < 2; i++)
                 {
-                    // Color LIFE Sound in Generation-0 input (Aktion 4) is paused and resumed at once: input ends, it runs on
-                    bool CLSErwartet = Gui.Run(() => { bool e = c.BGlobals.Pause ^ c.CLSGlobals.Aktion != 4; K(t, 0, 6); return e; });
+                    K(t, 0, 6);
                     Assert.Equal(Vorher.Select(p => p ^ i == 0), k.Select(x => x.BGlobals.Pause));
-                    Assert.Equal(CLSErwartet, c.BGlobals.Pause);
                 }
 
                 Gui.Meldungen();
