@@ -208,12 +208,13 @@ namespace Theater.Tests
                 K(t, 1, 6);
                 Assert.True(Gui.Run(() => t.MdiChildren.All(f => f.WindowState == FormWindowState.Normal)));
 
+                // Color LIFE Sound's resize waits up to 2 s for its worker, which may itself wait on the UI thread: give closing time
                 Form Aktiv = Gui.Run(() => t.ActiveMdiChild);
                 K(t, 1, 8);
-                Assert.True(Gui.Bis(() => t.MdiChildren.Length == 1 && !t.MdiChildren.Contains(Aktiv)));
+                Assert.True(Gui.Bis(() => t.MdiChildren.Length == 1 && !t.MdiChildren.Contains(Aktiv), 30000));
                 Gui.Meldungen();
                 K(t, 1, 9);       // one window left: closed without a question
-                Assert.True(Gui.Bis(() => t.MdiChildren.Length == 0));
+                Assert.True(Gui.Bis(() => t.MdiChildren.Length == 0, 30000));
                 Assert.DoesNotContain(Gui.Meldungen(), m => m.Contains(t.TheaterGlobals.MessageBoxTexte[Sprache(t), 0]));
                 Assert.Equal(0, t.TheaterGlobals.catch_Ausnahmen);
             }
