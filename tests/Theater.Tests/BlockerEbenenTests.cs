@@ -153,7 +153,7 @@ namespace Theater.Tests
                 }
                 Assert.Equal("4 2 5 True", string.Join(" ", Klaenge.Where(k => k.Value).Select(k => k.Key)) + " " + Bruch);
                 Assert.True(Steine(f).Length < Anfang);
-                Assert.True(g.Mitspieler.Hochstand_Punkte[g.Mitspieler.Mitsp] > 0);
+                Assert.True(Gui.Bis(() => g.Mitspieler.Hochstand_Punkte[g.Mitspieler.Mitsp] > 0));     // the status drawing takes the points over
             }
             finally { Schliessen(t); }
         }

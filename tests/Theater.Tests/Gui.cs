@@ -67,9 +67,13 @@ namespace Theater.Tests
         {
             Run(() =>
             {
-                foreach (zenraTra.BASISPROJEKT p in Programme.Where(p => p.IsDisposed))
+                var Offene = new HashSet<StreamWriter>(Programme.Where(p => !p.IsDisposed).Select(p => p.BGlobals.SWriter));
+                foreach (zenraTra.BASISPROJEKT p in Programme.Where(p => p.IsDisposed && !Offene.Contains(p.BGlobals.SWriter)))
+                {
                     p.BGlobals.SWriter?.Close();
-                Programme.RemoveAll(p => p.IsDisposed);
+                    p.BGlobals.SWriter = null;      // a dialog left open (Mono) may still log for it
+                }
+                Programme.RemoveAll(p => p.IsDisposed && p.BGlobals.SWriter == null);
             });
         }
 
