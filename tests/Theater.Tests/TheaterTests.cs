@@ -182,6 +182,8 @@ namespace Theater.Tests
             {
                 Gui.Kind<PPM.PERPETUUM_MOBILE>(t, 2);
                 Gui.Kind<CLS.COLORLIFESOUND>(t, 1);
+                // paused, as the user would hold them: a running Color LIFE Sound's worker may wait on the UI thread while its resize waits for it
+                Gui.Run(() => { foreach (BASISPROJEKT k in t.MdiChildren) k.BGlobals.Pause = true; });
                 Func<System.Drawing.Rectangle[]> Lage = () => Gui.Run(() => t.MdiChildren.Select(f => f.Bounds).OrderBy(b => b.X + b.Y).ToArray());
 
                 K(t, 1, 0);       // Überlappend
@@ -208,7 +210,6 @@ namespace Theater.Tests
                 K(t, 1, 6);
                 Assert.True(Gui.Run(() => t.MdiChildren.All(f => f.WindowState == FormWindowState.Normal)));
 
-                // Color LIFE Sound's resize waits up to 2 s for its worker, which may itself wait on the UI thread: give closing time
                 Form Aktiv = Gui.Run(() => t.ActiveMdiChild);
                 K(t, 1, 8);
                 Assert.True(Gui.Bis(() => t.MdiChildren.Length == 1 && !t.MdiChildren.Contains(Aktiv), 30000));
