@@ -18,6 +18,7 @@ namespace Theater.Tests
     public static class Gui
     {
         static Control Bote;
+        const BindingFlags Intern = BindingFlags.NonPublic | BindingFlags.Instance;
         static readonly List<string> meldungen = new List<string>();
         /// <summary>Answer to a modal form: return true when handled, else it is closed.</summary>
         public static Func<Form, bool> Antwort;
@@ -88,14 +89,14 @@ namespace Theater.Tests
                         Programme.Add(p);
                     // a paused Blocker Ebenen pops up its context menu, under Mono a nested menu loop: close it as the user would
                     ContextMenu k = p.BGlobals.BasisKontextMenue;
-                    if (k != null && typeof(Menu).GetField("Wnd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(k) != null)
-                        typeof(ContextMenu).GetMethod("Hide", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(k, null);
+                    if (k != null && typeof(Menu).GetField("Wnd", Intern).GetValue(k) != null)
+                        typeof(ContextMenu).GetMethod("Hide", Intern).Invoke(k, null);
                 }
                 if (!f.Modal || !f.Visible)
                     continue;
                 if (Offen.Add(f))
                     lock (meldungen)
-                        meldungen.Add(f.Text + ": " + (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)
+                        meldungen.Add(f.Text + ": " + (f.GetType().GetField("msgbox_text", Intern)?.GetValue(f)
                             ?? string.Join(" ", Alle(f).Select(c => c.Text))));
                 if (Antwort == null || !Antwort(f))
                     f.Close();
@@ -175,8 +176,8 @@ namespace Theater.Tests
             // Mono's file view makes thumbnails on a thread that Invokes while it holds the lock the closing dialog
             // takes: stop it first and answer on the next tick
             Control Ansicht = Alle(d).FirstOrDefault(c => c.GetType().Name == "MWFFileView");
-            object Vorschau = Ansicht?.GetType().GetField("thumbCreator", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(Ansicht);
-            FieldInfo Halt = Vorschau?.GetType().GetField("stopped", BindingFlags.NonPublic | BindingFlags.Instance);
+            object Vorschau = Ansicht?.GetType().GetField("thumbCreator", Intern)?.GetValue(Ansicht);
+            FieldInfo Halt = Vorschau?.GetType().GetField("stopped", Intern);
             if (Halt != null && !(bool)Halt.GetValue(Vorschau))
             {
                 Halt.SetValue(Vorschau, true);
