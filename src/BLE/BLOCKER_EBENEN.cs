@@ -1164,12 +1164,12 @@ namespace BLE{
         {
             if (BGlobals.TESTVERSION)
             {
-                if ((MenuItem)obj==BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[3])
+                if (((MenuItem)obj).Parent!=BGlobals.BasisKontextMenue)
                 {
-                    BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[3].MenuItems[1].Enabled=false;
-                    BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[3].MenuItems[2].Enabled=false;
-                    BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[3].MenuItems[3].Enabled=false;
-                    BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[3].MenuItems[4].Enabled=false;
+                    ((MenuItem)obj).MenuItems[1].Enabled=false;
+                    ((MenuItem)obj).MenuItems[2].Enabled=false;
+                    ((MenuItem)obj).MenuItems[3].Enabled=false;
+                    ((MenuItem)obj).MenuItems[4].Enabled=false;
                 }
                 else
                 {
@@ -1227,15 +1227,15 @@ namespace BLE{
         {
             if (BGlobals.TESTVERSION)
             {
-                if ((MenuItem)obj==BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[4])
+                if (((MenuItem)obj).Parent!=BGlobals.BasisKontextMenue)
                 {
-                    BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[4].MenuItems[1].Enabled=false;
-                    BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[4].MenuItems[2].Enabled=false;
-                    BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[4].MenuItems[3].Enabled=false;
-                    BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[4].MenuItems[4].Enabled=false;
-                    BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[4].MenuItems[5].Enabled=false;
-                    BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[4].MenuItems[6].Enabled=false;
-                    BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[4].MenuItems[7].Enabled=false;
+                    ((MenuItem)obj).MenuItems[1].Enabled=false;
+                    ((MenuItem)obj).MenuItems[2].Enabled=false;
+                    ((MenuItem)obj).MenuItems[3].Enabled=false;
+                    ((MenuItem)obj).MenuItems[4].Enabled=false;
+                    ((MenuItem)obj).MenuItems[5].Enabled=false;
+                    ((MenuItem)obj).MenuItems[6].Enabled=false;
+                    ((MenuItem)obj).MenuItems[7].Enabled=false;
                 }
                 else
                 {

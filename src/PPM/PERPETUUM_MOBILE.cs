@@ -784,7 +784,7 @@ namespace PPM
         {
             if (BGlobals.TESTVERSION)
             {
-                BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[2].Enabled=false;
+                ((MenuItem)obj).MenuItems[2].Enabled=false;
             }
 
         } // ProgrammMenueOnPopup(object obj, EventArgs ea)

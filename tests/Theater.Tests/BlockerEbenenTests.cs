@@ -337,7 +337,8 @@ namespace Theater.Tests
                 var g = f.BLEGlobals;
                 Menu Haupt = f.BGlobals.BasisHauptMenue.MenuItems[0], Kontext = f.BGlobals.BasisKontextMenue;
                 Func<int, int, bool> Haken = (i, j) => Gui.Run(() => Haupt.MenuItems[i].MenuItems[j].Checked && Kontext.MenuItems[i + 4].MenuItems[j].Checked);
-                Func<int, bool[]> Frei = i => Gui.Run(() => Haupt.MenuItems[i].MenuItems.Cast<MenuItem>().Select(x => x.Enabled).ToArray());
+                Menu Leiste = Gui.Run(() => f.MergedMenu.MenuItems[t.TheaterGlobals.HauptMenueTexte.GetLength(1)]);   // the copy the Theater's menu bar shows
+                Func<int, bool[]> Frei = i => Gui.Run(() => Leiste.MenuItems[i].MenuItems.Cast<MenuItem>().Select(x => x.Enabled).ToArray());
                 for (int i = 0; i < 6; i++)
                 {
                     Gui.Klick(Haupt, 2, i);
@@ -348,13 +349,13 @@ namespace Theater.Tests
                 Gui.Klick(Kontext, 6, 1);
                 Assert.Equal(1, g.Spielstufe);
 
-                Gui.Run(() => Ereignis(Haupt.MenuItems[3], "Popup"));
+                Gui.Run(() => Ereignis(Leiste.MenuItems[3], "Popup"));
                 Assert.Equal(new[] { true, false, false, false, false }, Frei(3));
                 Gui.Klick(Haupt, 3, 0);
                 Assert.Equal(0, g.Raumgrafik);
                 Assert.True(Haken(3, 0));
 
-                Gui.Run(() => Ereignis(Haupt.MenuItems[4], "Popup"));
+                Gui.Run(() => Ereignis(Leiste.MenuItems[4], "Popup"));
                 Assert.Equal(new[] { true, false, false, false, false, false, false, false, true }, Frei(4));
                 Gui.Klick(Haupt, 4, 8);
                 Assert.Equal(0, g.Klangthema);

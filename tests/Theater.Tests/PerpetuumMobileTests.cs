@@ -226,9 +226,10 @@ namespace Theater.Tests
             try
             {
                 Menu Haupt = f.BGlobals.BasisHauptMenue.MenuItems[0], Kontext = f.BGlobals.BasisKontextMenue;
-                foreach (Menu m in new[] { Haupt, Kontext, Haupt.MenuItems[3] })
+                Menu Leiste = Gui.Run(() => f.MergedMenu.MenuItems[t.TheaterGlobals.HauptMenueTexte.GetLength(1)]);   // in der Menüleiste des Theaters
+                foreach (Menu m in new[] { Leiste, Kontext, Leiste.MenuItems[3] })
                     Rufe(m, "OnPopup", EventArgs.Empty);
-                Assert.False(Gui.Run(() => Haupt.MenuItems[2].Enabled || Kontext.MenuItems[6].Enabled || Haupt.MenuItems[3].MenuItems[0].Enabled));
+                Assert.False(Gui.Run(() => Leiste.MenuItems[2].Enabled || Kontext.MenuItems[6].Enabled || Leiste.MenuItems[3].MenuItems[0].Enabled));
 
                 Gui.Klick(Haupt, 3, 4);                      // keine: einfarbig
                 Assert.Equal(4, f.PPMGlobals.Raumgrafik);
