@@ -909,12 +909,18 @@ namespace PPM
         {
             // Auswertung der MenueItem- bzw. ContextMenueItem-Indexzahl
             int menueeintrag=((MenuItem)obj).Index;
+            ThreadSynchroStart(); // nicht mitten in einem Bild des Arbeitsthreads
             this.PPMGlobals.Raumgrafik=menueeintrag;
+            ThreadSynchroEnde();
             this.PPMGlobals.Showraum_zeichnen=2; // neu zeichnen mit neuen Farben
             this.BGlobals.Pause_Aussetzen=true;   // auch in der Pause ein Bild ausgeben
             ALMEZO_THEATER TEmdi=MdiParent as ALMEZO_THEATER;
             if (TEmdi!=null)
             {
+                if (menueeintrag==(int)RAUM_ZWEITE_GRAFIKAM.MDZG_GANZBILD)
+                {
+                    this.PPMProcs.Groessen(); // Bildschirmkopie wie nach einer Größenänderung
+                }
                 if ((TEmdi.TheaterGlobals.PPMobile_Dialog!=null) &&
                     (TEmdi.TheaterGlobals.PPMobile_Dialog.Owner==this))
                 {

@@ -231,6 +231,10 @@ namespace Theater.Tests
                     Rufe(m, "OnPopup", EventArgs.Empty);
                 Assert.False(Gui.Run(() => Leiste.MenuItems[2].Enabled || Kontext.MenuItems[6].Enabled || Leiste.MenuItems[3].MenuItems[0].Enabled));
 
+                Func<object> Bild = () => Sync(f, () => typeof(PPMOBILE_PROCS).GetField("HintergrundBitmap", Privat).GetValue(f.PPMProcs));
+                object Vorher = Bild();
+                Gui.Klick(Haupt, 3, 3);                      // durchsichtig: die Bildschirmkopie gleich, nicht erst nach einer Größenänderung
+                Assert.NotSame(Vorher, Bild());
                 Gui.Klick(Haupt, 3, 4);                      // keine: einfarbig
                 Assert.Equal(4, f.PPMGlobals.Raumgrafik);
                 Assert.True(Gui.Run(() => Kontext.MenuItems[7].MenuItems[4].Checked && !Kontext.MenuItems[7].MenuItems[2].Checked));
