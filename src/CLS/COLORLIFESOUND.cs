@@ -1254,7 +1254,9 @@ namespace CLS
 					ProgrammMenueOnClickDelegate d = 
 						new ProgrammMenueOnClickDelegate( this.ProgrammMenueOnClick );
 					IAsyncResult result = BeginInvoke( d, new object[] { obj, ea } );
+					SynchroStatus = true;	// wartet auf den UI-Thread: dessen ThreadSynchroStart nicht auf diesen Thread warten lassen
 					EndInvoke( result );
+					SynchroStatus = false;
 					return;
 				}
 

@@ -50,7 +50,7 @@ namespace zenraTra
         EventHandler ehAnimBitmap;
 
         Thread Arbeitsthread;
-        bool SynchroStatus = true;
+        protected bool SynchroStatus = true;
         bool ThreadSynchro = false;
         Int32 SynchroStarts;
 

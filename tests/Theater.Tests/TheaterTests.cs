@@ -105,6 +105,7 @@ namespace Theater.Tests
                 .Where(d => System.Text.RegularExpressions.Regex.IsMatch(Path.GetFileName(d), "^" + n + "[0-9]+[.]bin$")).ToArray();
             foreach (string Datei in Namen.SelectMany(Nummeriert))
                 File.Delete(Datei);     // working files of earlier windows 2, 3, ...
+            File.Delete(Datendatei);    // the Theater's defaults (cascade), not the arrangement another test left
             ALMEZO_THEATER t = Gui.Theater();
             Func<int[]> Anzahl = () => Gui.Run(() => new[] { t.MdiChildren.OfType<BLE.BLOCKER_EBENEN>().Count(),
                 t.MdiChildren.OfType<CLS.COLORLIFESOUND>().Count(), t.MdiChildren.OfType<PPM.PERPETUUM_MOBILE>().Count() });
