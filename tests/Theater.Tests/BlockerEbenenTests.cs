@@ -70,13 +70,18 @@ namespace Theater.Tests
 
         static void Maus(BLOCKER_EBENEN f, int x, int y) => f.BLEProcs.Mausbewegung(new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
 
-        /// <summary>The mouse keeps the blocker under the first ball.</summary>
+        /// <summary>The mouse puts the blocker where the falling first ball will land (mirrored at the side walls), in time, so that
+        /// it goes back up nearly straight, into the gap it has broken.</summary>
         static void Folgen(BLOCKER_EBENEN f)
         {
             var g = f.BLEGlobals;
             BLEKUGEL k = f.BLEbenen.Kugelverw.First;
-            if (k != null)
-                Maus(f, Math.Max(g.KugelRect.Left + 1, Math.Min(g.KugelRect.Right - g.BlGr.X - 2, k.Pos.X + k.Dm / 2 - g.BlGr.X / 2)), g.Blocker_Pos.Y);
+            if (k == null || k.Bb_v.Y <= 0 || k.Pos.Y + 3 * k.Dm > g.Blocker_Pos.Y)
+                return;
+            float w = g.KugelRect.Width - k.Dm, x = k.Pos.X - g.KugelRect.Left + k.Bb_v.X / k.Bb_v.Y * (g.Blocker_Pos.Y - k.Pos.Y - k.Dm);
+            x = (x % (2 * w) + 2 * w) % (2 * w);
+            x = g.KugelRect.Left + (x > w ? 2 * w - x : x) + k.Dm / 2 - g.BlGr.X / 2;
+            Maus(f, Math.Max(g.KugelRect.Left + 1, Math.Min(g.KugelRect.Right - g.BlGr.X - 2, (int)x)), g.Blocker_Pos.Y);
         }
 
         static BLESTEIN[] Steine(BLEMAUER m, int Tiefe)

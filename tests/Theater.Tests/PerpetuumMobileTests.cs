@@ -362,7 +362,8 @@ namespace Theater.Tests
             }
             finally { Schliessen(f); }
 
-            f = Allein(true, x => x.PPMGlobals.DSound.DirectSoundOK = false);
+            // ein Ball ohne Schwerkraft: Monos SoundPlayer stürzt ab, wenn ein Klang neu startet, während er noch spielt (README)
+            f = Allein(true, x => { x.PPMGlobals.DSound.DirectSoundOK = false; x.PPMGlobals.Kugelmax = 1; x.PPMGlobals.Mit_Schwerkraft = false; });
             try
             {
                 Assert.Contains(Gui.Meldungen(), m => m.Contains(PPM_TEXTE.MessageBoxTexte2[f.BGlobals.User_Language - 1, 5]));
