@@ -25,9 +25,11 @@ namespace Theater.Tests
             File.Delete(Initdatei);
             t = Gui.Theater();
             f = Gui.Kind<COLORLIFESOUND>(t, 1);
+            Func<bool> Eingabe = () => g.Aktion == 4 && g.GenNull && f.CLifeS.MatrixX != null;
+            Assert.True(Gui.Bis(Eingabe));     // erst dann die Sprache: sie baut die Menüs neu, die der Start noch liest
             if (f.BGlobals.User_Language != 1)
                 Gui.Klick(f.BGlobals.BasisHauptMenue, 2, 0, 0);
-            Assert.True(Gui.Bis(() => g.Aktion == 4 && g.GenNull && f.CLifeS.MatrixX != null));
+            Assert.True(Gui.Bis(Eingabe));
             Gui.Meldungen();
         }
 

@@ -39,14 +39,19 @@ namespace Theater.Tests
                 File.WriteAllText(Alsa, "pcm.!default { type null }\n");
                 Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Alsa);
                 var bereit = new ManualResetEvent(false);
+                Exception Fehler = null;
                 var t = new Thread(() =>
                 {
-                    var b = new Control();
-                    IntPtr h = b.Handle;
-                    var Waechter = new System.Windows.Forms.Timer { Interval = 100 };
-                    Waechter.Tick += Beantworten;
-                    Waechter.Start();
-                    Bote = b;
+                    try
+                    {
+                        var b = new Control();
+                        IntPtr h = b.Handle;
+                        var Waechter = new System.Windows.Forms.Timer { Interval = 100 };
+                        Waechter.Tick += Beantworten;
+                        Waechter.Start();
+                        Bote = b;
+                    }
+                    catch (Exception e) { Fehler = e; }
                     bereit.Set();
                     Application.Run();
                 });
@@ -54,6 +59,8 @@ namespace Theater.Tests
                 t.SetApartmentState(ApartmentState.STA);
                 t.Start();
                 bereit.WaitOne();
+                if (Fehler != null)
+                    throw new InvalidOperationException("UI thread did not start", Fehler);
             }
         }
 
