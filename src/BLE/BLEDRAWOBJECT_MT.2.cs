@@ -196,6 +196,8 @@ namespace BLE
 			Pen whitepen = new Pen(Color.Black, 1);
 			Objekt.FillClosedCurve(kugelbrush, points, FillMode.Winding, 0.3f);
 			Objekt.DrawClosedCurve(whitepen, points, 0.3f, FillMode.Winding);
+			kugelbrush.Dispose();
+			whitepen.Dispose();
 		}
 		void inittrans()
 		{
@@ -364,7 +366,7 @@ namespace BLE
 			int_xmat[3, 3] = 2048;
 			int_matmult(temp1, int_xmat, int_matrix);
 			deg = (int)(ay * (180f / 3.1415f)) + 1;
-			if (deg > 360)
+			if (Math.Abs(deg) > 360)
 				deg = 1;
 			s = (BLOCKER_GLOBALS.BLESINTAB[Math.Abs(deg)] << 11) / 32000;
 			if (deg < 0)
@@ -388,7 +390,7 @@ namespace BLE
 			int_ymat[3, 3] = 2048;
 			int_matmult(temp2, int_ymat, temp1);
 			deg = (int)(az * (180f / 3.1415f)) + 1;
-			if (deg > 360)
+			if (Math.Abs(deg) > 360)
 				deg = 1;
 			s = (BLOCKER_GLOBALS.BLESINTAB[Math.Abs(deg)] << 11) / 32000;
 			if (deg < 0)
