@@ -829,6 +829,7 @@ namespace BLE
 				BGlobals.GDIPlus.DrawImage(DD_Ausgabebitmap,DD_AusgabeRect,0,0,DD_AusgabeRect.Width,DD_AusgabeRect.Height,GraphicsUnit.Pixel,ImageArtKg);
 
 				DD_AusgabeRect	= Source;
+				ImageArtKg.Dispose();
 			}
 			catch(Exception e)
 			{
@@ -960,10 +961,15 @@ namespace BLE
 				Destination.X = 0;	Destination.Y = 0; Destination.Width = BGlobals.GDIPlusClientSize.Width;	Destination.Height= BGlobals.GDIPlusClientSize.Height;
 				ImageArtKg.ClearColorKey();
 				BGlobals.GDIPlus.DrawImage(BGlobals.BasisBitmap,BLEGlobals.KugelRect,BLEGlobals.KugelRect.X,BLEGlobals.KugelRect.Y,BLEGlobals.KugelRect.Width,BLEGlobals.KugelRect.Height,GraphicsUnit.Pixel,ImageArtKg);
+				ImageArtKg.Dispose();
 			}
 			catch(Exception e)
 			{
 				BGlobals.BPrj.Ausnahmeprotokollierung(e,true);
+			}
+			finally
+			{
+				BasisGrafik.Dispose();
 			}
 		}
 
@@ -1042,6 +1048,7 @@ namespace BLE
 					if (BLEbenen.BLEGrafik.BlockerBitmap != null)		BGlobals.GDIPlus.DrawImage(BLEbenen.BLEGrafik.BlockerBitmap,DestinationKg);
 					else												BGlobals.GDIPlus.FillRectangle(BLEGlobals.HatchBrush,DestinationKg);
 				}
+				ImageArtKg.Dispose();
 			}
 			catch(Exception e)
 			{
@@ -1091,6 +1098,7 @@ namespace BLE
 
 			// Graphics-Objekt im Backbuffer mit der Teil-Massenbewegungsgrafik füllen
 			Kugel.AusgabeBmRect	= Kgrect;
+			if (Kugel.BmAusgabe != null)	Kugel.BmAusgabe.Dispose();
 			Kugel.BmAusgabe		= new Bitmap(Kgrect.Width,Kgrect.Height);
 			HzGrBitmap			= Graphics.FromImage(Kugel.BmAusgabe);
 			Kgrect1.X	= Kgrect1.Y = 0;	Kgrect1.Width  = Kgrect.Width; Kgrect1.Height = Kgrect.Height;
@@ -1156,6 +1164,7 @@ namespace BLE
 			}
 			HzGrBitmap.Dispose();
 			HzGrBitmap = null;
+			ImageArtKg.Dispose();
 		}
 		
 		/// <summary>
