@@ -71,7 +71,7 @@ namespace BLE {
 					if (KgZs_korrekt == true) {
 						break;
 					}
-					if (Bbb > 0 && Ball_in_Ball_ok_gemerkt == false) {
+					if (Bbb < 0 && Ball_in_Ball_ok_gemerkt == false) {
 						Zupdate = -Zupdate;
 						Ball_in_Ball_ok_gemerkt = true;
 						ZaehlerZupdate = 0;
@@ -115,7 +115,7 @@ namespace BLE {
 		private void KontrAbfr(BLEKUGEL[] KgGetroffen, BASIS_GLOBALS.Point3D PosNeu, int KGr, ref bool KgZs_korrekt, ref int Ball_in_Ball, bool Wegfuehren, ref BLEKUGEL KgZsst_vorher)
 		{
 			int i = 0, ii = 0;
-			int KgZsst_korrekt;
+			int KgZsst_korrekt, cKg;
 			BASIS_GLOBALS.PointF3D MittelpunktKgNeu, MittelpunktKgRef, MittMittRef;
 			float DBetragMittelpunktKgNeu, DBetragMittelpunktKgRef, DBetragMittMittRef, DBetragRadien;
 			BLEKUGEL[] KgGetroffenNeu = new BLEKUGEL[12];
@@ -147,22 +147,24 @@ namespace BLE {
 					MittMittRef.Z = MittelpunktKgRef.Z - MittelpunktKgNeu.Z;
 					DBetragMittMittRef = (float)Math.Sqrt(MittMittRef.X*MittMittRef.X + MittMittRef.Y*MittMittRef.Y + MittMittRef.Z*MittMittRef.Z);
 
+					cKg = -1;
 					if (DBetragMittMittRef - DBetragRadien <= 0 && DBetragMittMittRef - DBetragRadien > -2) {
 
-						KgZsst_korrekt = 0;
+						cKg = 0;
 					} else if (DBetragMittMittRef - DBetragRadien <= -4) {
 						Ball_in_Ball = (int)(DBetragMittMittRef - DBetragRadien);
-						KgZsst_korrekt = 1;
+						cKg = 1;
 					} else if (DBetragMittMittRef - DBetragRadien <= -2) {
-						KgZsst_korrekt = 1;
+						cKg = 1;
 					}
-					if (KgGetroffen[i] != KgZsst_vorher && KgZsst_korrekt >= 0) {
+					if (KgGetroffen[i] != KgZsst_vorher && cKg >= 0) {
 						KgGetroffenNeu[ii] = KgGetroffen[i];
 						ii++;
 					}
-					if (KgGetroffen[i] == KgZsst_vorher && KgZsst_korrekt < 0) {
+					if (KgGetroffen[i] == KgZsst_vorher && cKg < 0) {
 						KgZsst_vorher = null;
 					}
+					if (cKg > KgZsst_korrekt) KgZsst_korrekt = cKg;
 				}
 				i++;
 			} while (KgGetroffen[i] != null);
@@ -185,7 +187,7 @@ namespace BLE {
 		{
 			float x2y2z2,aa;
 			int KgBtest, KgRtest;
-			BASIS_GLOBALS.PointF3D MittelpunktKgNeu, MittelpunktKgRef, MittMittRef, OrthMittRef1, OrthMittRef2;
+			BASIS_GLOBALS.PointF3D MittelpunktKgNeu, MittelpunktKgRef, MittMittRef, OrthMittRef1, OrthMittRef2, OrthMittRef3;
 			BASIS_GLOBALS.PointF3D b = Bb_v;
 			BASIS_GLOBALS.PointF3D k = KgRef.Bb_v;
 			KgBtest = KGr / 2;
@@ -208,36 +210,44 @@ namespace BLE {
 			OrthMittRef2.Y = MittMittRef.Y / x2y2z2;
 			OrthMittRef2.Z = MittMittRef.Z / x2y2z2;
 			if (OrthMittRef2.X != 0 || OrthMittRef2.Y != 0) {
-				OrthMittRef1.X = OrthMittRef2.Y;
-				OrthMittRef1.Y = -OrthMittRef2.X;
-				OrthMittRef1.Z = OrthMittRef2.Z;
+				float OrthBetrag = (float)Math.Sqrt(OrthMittRef2.X * OrthMittRef2.X + OrthMittRef2.Y * OrthMittRef2.Y);
+				OrthMittRef1.X = OrthMittRef2.Y / OrthBetrag;
+				OrthMittRef1.Y = -OrthMittRef2.X / OrthBetrag;
+				OrthMittRef1.Z = 0;
 			} else {
 				OrthMittRef1.X = OrthMittRef2.X;
 				OrthMittRef1.Y = OrthMittRef2.Z;
 				OrthMittRef1.Z = -OrthMittRef2.Y;
 			}
+			OrthMittRef3.X = OrthMittRef2.Y * OrthMittRef1.Z - OrthMittRef2.Z * OrthMittRef1.Y;
+			OrthMittRef3.Y = OrthMittRef2.Z * OrthMittRef1.X - OrthMittRef2.X * OrthMittRef1.Z;
+			OrthMittRef3.Z = OrthMittRef2.X * OrthMittRef1.Y - OrthMittRef2.Y * OrthMittRef1.X;
 			float B2_autom,K2_autom;
 			float v2x2y2z2b;
 			float v2x2y2z2k;
 			float v2yb;
 			float v2yk;
+			float v2zb;
+			float v2zk;
 
 			v2x2y2z2b = (float)(b.X * OrthMittRef2.X + b.Y * OrthMittRef2.Y + b.Z * OrthMittRef2.Z);
 			v2x2y2z2k = (float)(k.X * OrthMittRef2.X + k.Y * OrthMittRef2.Y + k.Z * OrthMittRef2.Z);
 			v2yb   = (float)(b.X * OrthMittRef1.X + b.Y * OrthMittRef1.Y + b.Z * OrthMittRef1.Z);
 			v2yk   = (float)(k.X * OrthMittRef1.X + k.Y * OrthMittRef1.Y + k.Z * OrthMittRef1.Z);
+			v2zb   = (float)(b.X * OrthMittRef3.X + b.Y * OrthMittRef3.Y + b.Z * OrthMittRef3.Z);
+			v2zk   = (float)(k.X * OrthMittRef3.X + k.Y * OrthMittRef3.Y + k.Z * OrthMittRef3.Z);
 
 			aa = 1f;
 
 			B2_autom = ((1f + aa) * KgRef.Kugel_d_Decke * v2x2y2z2k + v2x2y2z2b * (KGr - aa * KgRef.Kugel_d_Decke)) / (KGr + KgRef.Kugel_d_Decke);
 			K2_autom = ((1f + aa) * KGr * v2x2y2z2b - v2x2y2z2k * (KGr - aa * KgRef.Kugel_d_Decke)) / (KGr + KgRef.Kugel_d_Decke);
 
-			Bb_v.X = B2_autom * OrthMittRef2.X + v2yb * OrthMittRef1.X;
-			Bb_v.Y = B2_autom * OrthMittRef2.Y + v2yb * OrthMittRef1.Y;
-			Bb_v.Z = B2_autom * OrthMittRef2.Z + v2yb * OrthMittRef1.Z;
-			KgRef.Bb_v.X = K2_autom * OrthMittRef2.X + v2yk * OrthMittRef1.X;
-			KgRef.Bb_v.Y = K2_autom * OrthMittRef2.Y + v2yk * OrthMittRef1.Y;
-			KgRef.Bb_v.Z = K2_autom * OrthMittRef2.Z + v2yk * OrthMittRef1.Z;
+			Bb_v.X = B2_autom * OrthMittRef2.X + v2yb * OrthMittRef1.X + v2zb * OrthMittRef3.X;
+			Bb_v.Y = B2_autom * OrthMittRef2.Y + v2yb * OrthMittRef1.Y + v2zb * OrthMittRef3.Y;
+			Bb_v.Z = B2_autom * OrthMittRef2.Z + v2yb * OrthMittRef1.Z + v2zb * OrthMittRef3.Z;
+			KgRef.Bb_v.X = K2_autom * OrthMittRef2.X + v2yk * OrthMittRef1.X + v2zk * OrthMittRef3.X;
+			KgRef.Bb_v.Y = K2_autom * OrthMittRef2.Y + v2yk * OrthMittRef1.Y + v2zk * OrthMittRef3.Y;
+			KgRef.Bb_v.Z = K2_autom * OrthMittRef2.Z + v2yk * OrthMittRef1.Z + v2zk * OrthMittRef3.Z;
 			float Bb_v_Betrag_old_Sqrt = (float)Math.Sqrt(Bb_v.X * Bb_v.X + Bb_v.Y * Bb_v.Y + Bb_v.Z * Bb_v.Z);
 			KgZsImpulsiv = Math.Min(Bb_v_Betrag_old_Sqrt / Bb_v_Betrag, 1.2f);
 			KgZsImpulsiv = Math.Max(KgZsImpulsiv, 0.8f);
