@@ -384,7 +384,10 @@ namespace BLE
 
                 //Button darf nicht mit Blocker kollidieren
                 if (Rectangle.Intersect(new Rectangle(BLEGlobals.Blocker_Pos.X, BLEGlobals.Blocker_Pos.Y, BLEGlobals.BlGr.X, BLEGlobals.BlGr.Y), InnRect) != Rectangle.Empty)
+                {
+                    SolBru.Dispose();
                     return;
+                }
 
                 if (StTrefferAnz > 16) /* main color is set to Beam */
                 {
