@@ -1416,7 +1416,7 @@ namespace BLE
 			try
 			{
 				string Hilfetext = DialogHilfe.GetHelpString(Ctrl);
-				if (Hilfetext.Length > 0)
+				if (!string.IsNullOrEmpty(Hilfetext))
 				{
 					MessageBox.Show(Hilfetext,
 									BLE_TEXTE.ProjektTexte[helplang, 0],
@@ -2521,11 +2521,11 @@ namespace BLE
 		{
 			int BlockmultAlt = BLEGlobals.BlGrXFaktor;
 
+			BGlobals.BPrj.ThreadSynchroStart();
+
 			try
 			{
 				if (Basis2Init || (BLEGlobals.BlGrXFaktor == Convert.ToInt32(Blocker_TextBox.Text))) return;
-
-				BGlobals.BPrj.ThreadSynchroStart();
 
 				BLEGlobals.BlGrXFaktor = Convert.ToInt32(Blocker_TextBox.Text);
 
@@ -2599,11 +2599,11 @@ namespace BLE
 		{
 			int SchwfaktorAlt = BLEGlobals.BLESchwerkraftfaktor;
 
+			BGlobals.BPrj.ThreadSynchroStart();
+
 			try
 			{
 				if (Basis2Init || (BLEGlobals.BLESchwerkraftfaktor == Convert.ToInt32(Schwerkraft_TextBox.Text))) return;
-
-				BGlobals.BPrj.ThreadSynchroStart();
 
 				BLEGlobals.BLESchwerkraftfaktor = Convert.ToInt32(Schwerkraft_TextBox.Text);
 
@@ -2677,11 +2677,11 @@ namespace BLE
 		{
 			int SteinfaktorAlt = BLEGlobals.SteinGrFaktor;
 
+			BGlobals.BPrj.ThreadSynchroStart();
+
 			try
 			{
 				if (Basis2Init || (BLEGlobals.SteinGrFaktor == Convert.ToInt32(Stein_TextBox.Text))) return;
-
-				BGlobals.BPrj.ThreadSynchroStart();
 
 				BLEGlobals.SteinGrFaktor = Convert.ToInt32(Stein_TextBox.Text);
 
@@ -3213,11 +3213,11 @@ namespace BLE
 		{
 			int KugelanzahlAlt = BLEGlobals.Kugelmax;
 
+			BGlobals.BPrj.ThreadSynchroStart();
+
 			try
 			{
 				if (Grafik2Init || (BLEGlobals.Kugelmax == Convert.ToInt32(Ballanzahl_TextBox.Text))) return;
-
-				BGlobals.BPrj.ThreadSynchroStart();
 
 				BLEGlobals.Kugelmax = Convert.ToInt32(Ballanzahl_TextBox.Text);
 
@@ -3263,11 +3263,11 @@ namespace BLE
 		{
 			int KGFaktorAlt = BLEGlobals.KgGrFaktor;
 
+			BGlobals.BPrj.ThreadSynchroStart();
+
 			try
 			{
 				if (Grafik2Init || (BLEGlobals.KgGrFaktor == Convert.ToInt32(Ballgroesse_TextBox.Text))) return;
-
-				BGlobals.BPrj.ThreadSynchroStart();
 
 				BLEGlobals.KgGrFaktor = Convert.ToInt32(Ballgroesse_TextBox.Text);
 
@@ -3311,11 +3311,11 @@ namespace BLE
 		{
 			int RotationAlt = BLEGlobals.Rotation;
 
+			BGlobals.BPrj.ThreadSynchroStart();
+
 			try
 			{
 				if (Grafik2Init || (BLEGlobals.Rotation == Convert.ToInt32(Rotation_TextBox.Text))) return;
-
-				BGlobals.BPrj.ThreadSynchroStart();
 
 				BLEGlobals.Rotation = Convert.ToInt32(Rotation_TextBox.Text);
 
