@@ -98,7 +98,8 @@ public void Showraum(Boolean Raumgrafik, Boolean Farbwechsel, Boolean Umrandung)
 			   {if (BGlobals.BasisBitmap == null) return;
 				if (HintergrundBitmap == null && BPrj.InvokeRequired) return;
 		    	try{
-					Graphics G = Graphics.FromImage(BGlobals.BasisBitmap);
+					using (Graphics G = Graphics.FromImage(BGlobals.BasisBitmap))
+					{
 					if (Umrandung || HintergrundBitmap == null)
 					   {if (HintergrundBitmap != null)
 						   {HintergrundBitmap.Dispose();  	HintergrundBitmap = null;}
@@ -124,6 +125,7 @@ public void Showraum(Boolean Raumgrafik, Boolean Farbwechsel, Boolean Umrandung)
 					if (BLEGlobals.Blocker_Ebenen.BLEbenen != null && BLEGlobals.Blocker_Ebenen.BLEbenen.Mauer != null)
 						BLEGlobals.Blocker_Ebenen.BLEbenen.Mauer.Ausgabe(BLEGlobals.KugelRect, BLEGlobals.SteinPal, G, Farbwechsel);
 					if (BGlobals.Pause) BGlobals.FormPanel.Invalidate();
+					}
 				  }
 				catch (Exception ex)
 					 {BGlobals.BPrj.Ausnahmeprotokollierung(ex, false);
@@ -148,11 +150,11 @@ private void Hintergrund(Rectangle RaumbodenRect, float Raumfaktor, int Raumgraf
 				 if (Raumgrafik == 3)
 				    {if (BPrj.MdiParent is ALMEZO_THEATER)
 				        {BPrj.MdiParent.Visible = false;
-					     Thread.Sleep(1000);
+					     try{Thread.Sleep(1000);
 						 Point Pos1 = new Point(BLEGlobals.KugelRect.Left, BLEGlobals.KugelRect.Top);
 					 	 Point Pos2 = BPrj.PointToScreen(Pos1);
-					 	 HintergrundGrafik.CopyFromScreen(Pos2, Pos1, BLEGlobals.KugelRect.Size);
-						 BPrj.MdiParent.Visible = true;}
+					 	 HintergrundGrafik.CopyFromScreen(Pos2, Pos1, BLEGlobals.KugelRect.Size);}
+						 finally {BPrj.MdiParent.Visible = true;}}
 					}
 				 else
 				 if (Raumgrafik == 2)
@@ -243,7 +245,7 @@ private void Hintergrund(Rectangle RaumbodenRect, float Raumfaktor, int Raumgraf
 					 	   {Color Zentralfarbe = this.Zentralfarbe;
 						    Diffuse_Reflexion(ref Zentralfarbe, Raumfaktor);
 					  		Brush.CenterColor = Zentralfarbe;
-				  			Brush.CenterPoint = new Point(RaumbodenRect.Width/2, RaumbodenRect.Height/2);
+				  			Brush.CenterPoint = new Point(RaumbodenRect.Left + RaumbodenRect.Width/2, RaumbodenRect.Top + RaumbodenRect.Height/2);
 					 		Color[] SurroundColor = (Color[]) this.SurroundColor.Clone();
 					  		Brush.SurroundColors = SurroundColor;
 				  			Brush.SetBlendTriangularShape(0.5f, 0.5f);
