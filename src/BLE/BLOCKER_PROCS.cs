@@ -729,6 +729,9 @@ namespace BLE
          }
          catch
          {
+            while (BLEGlobals.Mitspieler.MitspNamen.Count < 6)
+               BLEGlobals.Mitspieler.MitspNamen.Add(BLEGlobals.Mitspieler.MitspNamen.Count == 0 ? "N.N." : String.Empty);
+
             MessageBox.Show(BLE_TEXTE.MessageBoxTexte2[BGlobals.User_Language - 1, 4], BPrj.Text,
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 

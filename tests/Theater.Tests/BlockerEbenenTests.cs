@@ -274,6 +274,23 @@ namespace Theater.Tests
         }
 
         [Fact]
+        public void Bestenliste_aus_gekuerzter_Datei_meldet_und_fuellt_die_Mitspieler_auf()
+        {
+            foreach (string d in Directory.GetFiles(Gui.Datei("Init_Daten"), "BLE*"))
+                File.Delete(d);
+            using (var w = new BinaryWriter(File.Create(Datei("BLE_Rangliste.bin"))))
+                foreach (string s in Enumerable.Range(1, 15).Select(i => (16 - i) * 100 + " N.N.").Concat(new[] { "Erika", "Bert" }))
+                    w.Write(s);
+            var f = Starten(out var t, false);
+            try
+            {
+                Assert.Contains(Gui.Meldungen(), x => x.Contains(BLE_TEXTE.MessageBoxTexte2[Sprache(f), 4]));
+                Assert.Equal(new[] { "Erika", "Bert", "", "", "", "" }, f.BLEGlobals.Mitspieler.MitspNamen.Cast<string>());
+            }
+            finally { Schliessen(t); }
+        }
+
+        [Fact]
         public void Initdatei_und_Mitspielerdatei_beim_Schliessen_geschrieben_und_beim_Start_gelesen()
         {
             var f = Starten(out var t);
