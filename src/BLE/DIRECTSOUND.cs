@@ -74,6 +74,16 @@ namespace BLE
                 if (Thema <= 0 || Thema > 8)
                 {
                     Thema = 0;
+                    if (Sound_Ausg)
+                    {
+                        for (int i = 0; i < Klangdateien; i++)
+                        {
+                            if (MMSoundPlayer[i] != null)
+                            {
+                                MMSoundPlayer[i].Stop();
+                            }
+                        }
+                    }
                     Sound_Ausg = false;
                     if (DS_Ausg)
                     {
@@ -108,6 +118,7 @@ namespace BLE
                             RefDS = null;
                         }
                         BLEGlobals.DSound = new DIRECTSOUND(BGlobals, BLEGlobals, BPrj.Handle, 8, 28, BLEGlobals.BLEBACKBUFFERANZ);
+                        BLEGlobals.DSound.BLEKlangthema(Spielfeld, Tiefe, Thema, Klang3D);
                         BPrj.ThreadSynchroEnde();
                     }
                 }
