@@ -115,7 +115,7 @@ namespace CLS {
 			// Hilfetext anzeigen
 			try {
 				s = DialogHilfe.GetHelpString(contextcontrol);
-				if (s.Length != 0) {
+				if (!string.IsNullOrEmpty(s)) {
 					MessageBox.Show(s, CLIFES_TEXTE.ProjektTexte[helplang, (int)Projekt_Texte.titel], //CLS-Texte
 						MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 					}
@@ -545,18 +545,22 @@ namespace CLS {
 
 			if (GenerationenInit || (CLSGlobals.RRIndex == Rechenregel_ComboBox.SelectedIndex) || Rechenregel_ComboBox.SelectedIndex < 0) return; // Mono: Items.RemoveAt meldet -1
 
-			BGlobals.BPrj.ThreadSynchroStart();
+			try {
+				BGlobals.BPrj.ThreadSynchroStart();
 
-			reReg = Rechenregel_ComboBox.SelectedItem.ToString();
-			if (CLSGlobals.ColorLIFESound.CLSProcs.RREingUmw(ref CLSGlobals.RRLeben, ref CLSGlobals.RRNeue, reReg) == true) {
-				CLSGlobals.RRIndex = Rechenregel_ComboBox.SelectedIndex;
-				CLSGlobals.Ende = CLSGlobals.konstant = CLSGlobals.alternierend = false;
-				}
-			else {
-				Rechenregel_ComboBox.SelectedIndex = CLSGlobals.RRIndex;
+				reReg = Rechenregel_ComboBox.SelectedItem.ToString();
+				if (CLSGlobals.ColorLIFESound.CLSProcs.RREingUmw(ref CLSGlobals.RRLeben, ref CLSGlobals.RRNeue, reReg) == true) {
+					CLSGlobals.RRIndex = Rechenregel_ComboBox.SelectedIndex;
+					CLSGlobals.Ende = CLSGlobals.konstant = CLSGlobals.alternierend = false;
+					}
+				else {
+					Rechenregel_ComboBox.SelectedIndex = CLSGlobals.RRIndex;
+					}
 				}
 
-			BGlobals.BPrj.ThreadSynchroEnde();
+			finally {
+				BGlobals.BPrj.ThreadSynchroEnde();
+				}
 
 			} // Ende Rechenregel_ComboBox_SelectedIndexChanged
 
