@@ -67,7 +67,7 @@ namespace CLS
                         Gest_Neue_ScrollBar.Value = Gest_Neue_ScrollBar.Maximum;
                     }
 
-                    if (CLSGlobals.Gen_Ende <= Gest_Ende_ScrollBar.Maximum)
+                    if (CLSGlobals.Gen_Ende < Gest_Ende_ScrollBar.Maximum)
                     {
                         Gest_Ende_ScrollBar.Value = CLSGlobals.Gen_Ende;
                     }
@@ -76,7 +76,7 @@ namespace CLS
                         Gest_Ende_ScrollBar.Value = Gest_Ende_ScrollBar.Maximum - 1;
                     }
 
-                    if (CLSGlobals.Gen_Wechsel <= Gest_Wechsel_ScrollBar.Maximum)
+                    if (CLSGlobals.Gen_Wechsel < Gest_Wechsel_ScrollBar.Maximum)
                     {
                         Gest_Wechsel_ScrollBar.Value = CLSGlobals.Gen_Wechsel;
                     }
