@@ -174,7 +174,7 @@ namespace CLS
 
         private void Klangtakt_TrackBar_ValueChanged(object sender, EventArgs e)
         {
-            if (!this.KlangInit && (CLSGlobals.ClKlangtakt != this.Klangtakt_TrackBar.Value))
+            if (!this.KlangInit && (CLSGlobals.ClKlangtakt != this.Takt_Variable(this.Klangtakt_TrackBar.Value)))
             {
                 try
                 {
@@ -286,7 +286,9 @@ namespace CLS
                 }
                 else
                 {
-                    this.Raumgroesse_ScrollBar.Value = this.Raumgroesse_ScrollBar.Maximum - 1;
+                    CLSGlobals.ClKlangtiefe = this.Raumgroesse_ScrollBar.Maximum - 1;
+                    this.Raumgroesse_ScrollBar.Value = CLSGlobals.ClKlangtiefe;
+                    this.Raumgroesse_TextBox.Text = CLSGlobals.ClKlangtiefe.ToString();
                 }
                 CLSGlobals.ClGrafikklangInit = 3;
             }

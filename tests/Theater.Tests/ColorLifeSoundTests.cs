@@ -274,6 +274,8 @@ namespace Theater.Tests
             Ereignis(F<CheckBox>(d, "Sound_2_CheckBox"), "Click");
             Assert.Equal((50, 2, 6, !Vorher.Musterausgabe, 20, Vorher.ClSounds | 2), (g.ClKlangtakt, g.ClLeerfeldpos, g.ClKlangmodus, g.Musterausgabe, g.ClKlangtiefe, g.ClSounds));
             Assert.Equal(2, g.ClSoundsFocusNr);
+            Gui.Run(() => F<TrackBar>(d, "Klangtakt_TrackBar").Value = 50);
+            Assert.Equal(1, g.ClKlangtakt);
             Gui.Run(() => F<TrackBar>(d, "Lautstaerke_TrackBar").Value = -50);
             Assert.Equal(-900, g.ClSoundsLautstaerke[1]);
             Ereignis(F<CheckBox>(d, "Klang_CheckBox"), "Click");
