@@ -455,7 +455,7 @@ namespace CLS
                             else
                                 if (Farbmischung == 2)  // VierFarben
                                 for (aa = 0; aa < Hz_zAnz; aa++)
-                                    CLifeS_AUSGABE.Zellenausgabe(CLSGlobals.Zellenausgabemodus, BGlobals.GDIPlus, Hz_vrbZell, HzZellenKoord, true, arrayfarben[aa], Hz_d2, false);
+                                    CLifeS_AUSGABE.Zellenausgabe(CLSGlobals.Zellenausgabemodus, GDIAusgabe, Hz_vrbZell, HzZellenKoord, true, arrayfarben[aa], Hz_d2, false);
                             else
                                     CLifeS_AUSGABE.Zellenausgabe(CLSGlobals.Zellenausgabemodus, GDIAusgabe, Hz_vrbZell, HzZellenKoord, true, col, Hz_d2, false);
                         }
@@ -749,7 +749,7 @@ namespace CLS
                 HzZeilenAnz = ZeilenAnz;
                 for (c = 0; c < zeili3; c++)
                 {
-                    Hz_1 = CLifeS_AUSGABE.MatrixX[MatrixXIndex + zeili2 + (p * MatrixSpalten)];
+                    Hz_1 = CLifeS_AUSGABE.MatrixX[MatrixXIndex + tz + (p * MatrixSpalten)];
                     if ((Hz_1 & 0x80) != 0)
                     {
                         zeili1++;
