@@ -105,7 +105,7 @@ namespace CLS
      CLifeSMenueTexte[5,0,0] = "Donnée de &cellule"; // Zelle eingeben !
      CLifeSMenueTexte[5,0,1] = "fait possible l'entrée de cellules dans la génération";
      CLifeSMenueTexte[5,1,0] = "Dépense de &son"; // Klang erzeugen !
-     CLifeSMenueTexte[5,1,1] = "starts the sound output for the generation";
+     CLifeSMenueTexte[5,1,1] = "démarre la dépense de son pour la génération";
      CLifeSMenueTexte[5,2,0] = "&Génération 0 entrée!"; // Spielfeld löschen !
      CLifeSMenueTexte[5,2,1] = "efface toutes les cellules du présent sur le champ de jeu";
      CLifeSMenueTexte[5,3,0] = "-";        // Trenn-Linie
