@@ -1673,7 +1673,7 @@ namespace CLS
                      // outside 0 to 24 fall back to 0, as does Bereich unset.
                      if (CLSGlobals.Schrw_Zufall)
                      {
-                        CLSGlobals.RRIndex = BGlobals.rand.Next(CLSGlobals.Schrw_Neue - CLSGlobals.Schrw_Leben + 1) + CLSGlobals.Schrw_Leben - 1;
+                        CLSGlobals.RRIndex = BGlobals.rand.Next(Math.Max(0, CLSGlobals.Schrw_Neue - CLSGlobals.Schrw_Leben + 1)) + CLSGlobals.Schrw_Leben - 1;
                         if (CLSGlobals.RRIndex < 0 || CLSGlobals.RRIndex > 24)
                         {
                            CLSGlobals.RRIndex = (byte)0;
@@ -2021,7 +2021,7 @@ namespace CLS
                   {
                      if (CLSGlobals.Schrw_Zufall)
                      {
-                        CLSGlobals.RRIndex = BGlobals.rand.Next(CLSGlobals.Schrw_Neue - CLSGlobals.Schrw_Leben + 1) + CLSGlobals.Schrw_Leben - 1;
+                        CLSGlobals.RRIndex = BGlobals.rand.Next(Math.Max(0, CLSGlobals.Schrw_Neue - CLSGlobals.Schrw_Leben + 1)) + CLSGlobals.Schrw_Leben - 1;
                         if (CLSGlobals.RRIndex < 0 || CLSGlobals.RRIndex > 24)
                         {
                            CLSGlobals.RRIndex = (byte)0;
@@ -2128,7 +2128,7 @@ namespace CLS
                {
                   CLSGlobals.ClKlangthema = 1;
                }
-               if (CLSGlobals.DSound.DS_Ausg) // Wenn Ausgabe garantiert ist
+               if (CLSGlobals.DSound != null && CLSGlobals.DSound.DS_Ausg) // Wenn Ausgabe garantiert ist
                {
                   // Only then is the theme handed to DS_Art and ClGrafikklangInit set to 4;
                   // otherwise the theme is stored and DS_Art keeps its value.
@@ -2702,9 +2702,9 @@ namespace CLS
          r = Color1.R;
          g = Color1.G;
          b = Color1.B;
-         r = ((int)(r * Faktor) << 16) & 0x00FF0000;
-         g = ((int)(g * Faktor) << 8) & 0x0000FF00;
-         b = ((int)(b * Faktor)) & 0x000000FF;
+         r = (Math.Min((int)(r * Faktor), 255) << 16) & 0x00FF0000;
+         g = (Math.Min((int)(g * Faktor), 255) << 8) & 0x0000FF00;
+         b = (Math.Min((int)(b * Faktor), 255)) & 0x000000FF;
          return Color.FromArgb(a | r | g | b);
       }
 
