@@ -166,6 +166,7 @@ namespace CLS
 
 					if ( CLSGlobals.Gestalten )
 					{
+						CLSGlobals.Gestaltungsablauf_Dateiname.Remove( 0, CLSGlobals.Gestaltungsablauf_Dateiname.Length );
 						CLSGlobals.Gestaltungsablauf_Dateiname.Insert( 0, Eingabe_data.ReadString() );
 						CLSGlobals.Gen0_RRLeben    = Eingabe_data.ReadInt32();
 						CLSGlobals.Gen0_RRNeue     = Eingabe_data.ReadInt32();
@@ -203,6 +204,7 @@ namespace CLS
 						CLSGlobals.ZPalAnwender[ Start ] = Color.FromArgb( Eingabe_data.ReadInt32() );
 					}
 
+					CLSGlobals.Pal_Dateiname.Remove( 0, CLSGlobals.Pal_Dateiname.Length );
 					CLSGlobals.Pal_Dateiname.Insert( 0, Eingabe_data.ReadString() );
 
 					if ( CLSGlobals.Pal_Dateiname.Length <= 1 )
@@ -210,6 +212,7 @@ namespace CLS
 						CLSGlobals.Pal_Dateiname.Remove( 0, CLSGlobals.Pal_Dateiname.Length );
 					}
 						
+					CLSGlobals.Pal_Dateititel.Remove( 0, CLSGlobals.Pal_Dateititel.Length );
 					CLSGlobals.Pal_Dateititel.Insert( 0, CLSGlobals.Pal_Dateiname.ToString() );
 					CLSGlobals.Pal_Dateititel.Replace( CLSGlobals.ProgOrdnerpfad, "" );
 
@@ -266,6 +269,7 @@ namespace CLS
 						CLSGlobals.ClKlangthema = 1;
 					}
 
+					CLSGlobals.Klang_Dateiname.Remove( 0, CLSGlobals.Klang_Dateiname.Length );
 					CLSGlobals.Klang_Dateiname.Insert( 0, Eingabe_data.ReadString() );
 
 					if ( CLSGlobals.Klang_Dateiname.Length <= 1 )
@@ -469,6 +473,8 @@ namespace CLS
 												ref ContextMenu BasisKontextMenue, 
 												int User_Language )
 		{
+			bool Synchro = false;
+
 			try
 			{
 				int Mnr, MenueAnzahl; 
@@ -486,6 +492,7 @@ namespace CLS
 				}
 
 				ThreadSynchroStart();
+				Synchro = true;
 
 				base.ErzeugeFormMenues( ref BasisHauptMenue, 
 										ref BasisKontextMenue, User_Language );
@@ -573,7 +580,10 @@ namespace CLS
 			}
 			finally
 			{
-				ThreadSynchroEnde();
+				if ( Synchro )
+				{
+					ThreadSynchroEnde();
+				}
 			}
 		}
 
