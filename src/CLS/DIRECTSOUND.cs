@@ -118,6 +118,7 @@ namespace CLS
                         RefDS = null;
                     }
                     CLSGlobals.DSound = new CLS.DIRECTSOUND(BGlobals, CLSGlobals, BPrj.Handle, 4, 24, CLSGlobals.CLSBACKBUFFERANZ);
+                    CLSGlobals.DSound.CLSKlangthema(Spielfeld, Tiefe, Thema, Klang3D);
                     BPrj.ThreadSynchroEnde();
                     return;
                 }
