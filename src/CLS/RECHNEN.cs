@@ -212,7 +212,7 @@ namespace CLS
                         {
                             Hzkonstant = false;
                             CLifeS_RECHNEN.ZproS[ipsanz]--;
-                            CLifeS_RECHNEN.ZproZ[CLifeS_RECHNEN.ZproZIndex]--;
+                            CLifeS_RECHNEN.ZproZ[ZproZIndex]--;
                             CLifeS_RECHNEN.MatrixX[MatrixXIndex] = 128;
                         }
                     }
@@ -223,7 +223,7 @@ namespace CLS
                             CLifeS_RECHNEN.Farbbits(false, MatrixXIndex);
                             Hzkonstant = false;
                             CLifeS_RECHNEN.ZproS[ipsanz]++;
-                            CLifeS_RECHNEN.ZproZ[CLifeS_RECHNEN.ZproZIndex]++;
+                            CLifeS_RECHNEN.ZproZ[ZproZIndex]++;
                             CLifeS_RECHNEN.MatrixX[MatrixXIndex] |= 64;
                         }
                     }
@@ -374,7 +374,7 @@ namespace CLS
 
             if (CLSGlobals.Schrw_Zufall)
             {
-                CLSGlobals.RRIndex = BGlobals.rand.Next(CLSGlobals.Schrw_Neue - CLSGlobals.Schrw_Leben + 1) + CLSGlobals.Schrw_Leben - 1;
+                CLSGlobals.RRIndex = BGlobals.rand.Next(Math.Max(0, CLSGlobals.Schrw_Neue - CLSGlobals.Schrw_Leben + 1)) + CLSGlobals.Schrw_Leben - 1;
             }
             else
             {
