@@ -332,6 +332,8 @@ namespace PPM
             // self-overlapping outlines completely.
             Objekt.FillClosedCurve(mybrush1, Points, System.Drawing.Drawing2D.FillMode.Winding, 0.3f);
             Objekt.DrawClosedCurve(mypen1, Points, .3f, System.Drawing.Drawing2D.FillMode.Winding);
+            mybrush1.Dispose();
+            mypen1.Dispose();
 
 
         }
