@@ -98,6 +98,7 @@ namespace PPM
                             RefDS = null;
                         }
                         PPMGlobals.DSound = new DIRECTSOUND(BGlobals, PPMGlobals, BPrj.Handle, 14, 9, PPMGlobals.PPMBACKBUFFERANZ);
+                        PPMGlobals.DSound.PPMKlangthema(Spielfeld, Tiefe, Thema, Klang3D);
                         BPrj.ThreadSynchroEnde();
                     }
                     return;
