@@ -158,6 +158,8 @@ namespace PPM
                 this.Bb_v.X = this.BGlobals.rand.Next (33) - 16;
                 this.Bb_v.Y = this.BGlobals.rand.Next (33) - 16;
                 this.Bb_v.Z = this.BGlobals.rand.Next (33) - 16;
+                if (this.Bb_v.X == 0 && this.Bb_v.Y == 0 && this.Bb_v.Z == 0)
+                    this.Bb_v.X = 1;
                 this.Bb_v_Betrag = (float)Math.Sqrt ((double)(this.Bb_v.X * this.Bb_v.X + 
                                                               this.Bb_v.Y * this.Bb_v.Y + 
                                                               this.Bb_v.Z * this.Bb_v.Z));
