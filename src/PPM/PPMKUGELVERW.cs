@@ -909,6 +909,7 @@ namespace PPM {
 				DD_AusgabeRect.Height, GraphicsUnit.Pixel, col);
 
 				DD_AusgabeRect = UnionRect;
+				col.Dispose();
 			}
 			catch (Exception ex) {
 				DD_AusgabeRect = HzR;
@@ -1078,10 +1079,13 @@ namespace PPM {
 				col.ClearColorKey();
 				BGlobals.GDIPlus.DrawImage(BGlobals.BasisBitmap, BmRect, 0, 0, BGlobals.GDIPlusClientSize.Width,
 				BGlobals.GDIPlusClientSize.Height, GraphicsUnit.Pixel, col);
-
+				col.Dispose();
 			}
 			catch (Exception ex) {
 				BGlobals.BPrj.Ausnahmeprotokollierung(ex, true);
+			}
+			finally {
+				basegraf.Dispose();
 			}
 		}
 
@@ -1174,7 +1178,7 @@ namespace PPM {
 					BGlobals.GDIPlus.DrawImage(DD_Ausgabebitmap, PPMGlobals.KugelRect);
 
 				}
-
+				col.Dispose();
 			}
 			catch (Exception ex) {
 				BGlobals.BPrj.Ausnahmeprotokollierung(ex, true);
@@ -1234,6 +1238,9 @@ namespace PPM {
 
 			// Ausgabebitmap erzeugen
 			// die gewünschte Hintergrundgrafik wird an die Position der vorher erkannten Kugeln gezeichnet
+			if (Kugel.BmAusgabe != null) {
+				Kugel.BmAusgabe.Dispose();
+			}
 			Kugel.BmAusgabe = new Bitmap(MergeRect.Width, MergeRect.Height);
 			HzGrBitmap = Graphics.FromImage(Kugel.BmAusgabe);
 
@@ -1348,6 +1355,7 @@ namespace PPM {
 
 			HzGrBitmap.Dispose();
 			HzGrBitmap = null;
+			col.Dispose();
 		}
 
 		// ------------------------------------------------------------------------------
