@@ -99,7 +99,7 @@ namespace PPM
                     if (KgZs_korrekt) break;
 
                     // keine Ball-in-Ball-Einlagerung zugelassen
-                    if (Ball_in_Ball > 0 && !diesmal)
+                    if (Ball_in_Ball < 0 && !diesmal)
                     {
                         c = -c;
                         diesmal = true;
@@ -154,7 +154,7 @@ namespace PPM
         // Zusammenstoss der Kugel(n) kontrollieren
         {
             int i = 0, n = 0;
-            int c;
+            int c, cKg;
             BASIS_GLOBALS.PointF3D PosHKNeu, PosKg, AbstandHK;
             float KgR, KgRg, KgZs, AbstandHK_Betrag;
             PPMKUGEL[] KgGetroffen_neu = new PPMKUGEL[PPMGlobals.PPMKGGETROFFENMAX];
@@ -191,22 +191,24 @@ namespace PPM
                     AbstandHK.Z = PosKg.Z - PosHKNeu.Z;
                     AbstandHK_Betrag = (float)Math.Sqrt(AbstandHK.X * AbstandHK.X + AbstandHK.Y * AbstandHK.Y + AbstandHK.Z * AbstandHK.Z); // Betrag
 
+                    cKg = -1;
                     if ((AbstandHK_Betrag - KgZs) <= 0 && (AbstandHK_Betrag - KgZs) > -2) // wieder einzurasten
-                        c = 0;
+                        cKg = 0;
                     else if ((AbstandHK_Betrag - KgZs) <= -4)
                     {	// Ball-in-Ball
                         Ball_in_Ball = (int)(AbstandHK_Betrag - KgZs);
-                        c = 1;
+                        cKg = 1;
                     }
                     else if ((AbstandHK_Betrag - KgZs) <= -2) // immer noch Irrweg
-                        c = 1;
-                    if ((object)KgGetroffen[i] != (object)KgZsst_vorher && c >= 0)
+                        cKg = 1;
+                    if ((object)KgGetroffen[i] != (object)KgZsst_vorher && cKg >= 0)
                     {	// schwache Kennungen notwendig
                         KgGetroffen_neu[n] = KgGetroffen[i];
                         n++;
                     }
-                    if ((object)KgGetroffen[i] == (object)KgZsst_vorher && c < 0)
+                    if ((object)KgGetroffen[i] == (object)KgZsst_vorher && cKg < 0)
                         KgZsst_vorher = null;
+                    if (cKg > c) c = cKg;
                 }
                 i++;
             } while (KgGetroffen[i] != null);
@@ -291,12 +293,12 @@ namespace PPM
             v_koll1 = ((1 + Stosszahl) * d * w_koll + v_koll * (D - Stosszahl * d)) / (D + d);
             v_koll2 = ((1 + Stosszahl) * D * v_koll - w_koll * (D - Stosszahl * d)) / (D + d);
 
-            Bb_v.X = (float)v_koll1 * e_Zentral.X + e_nokoll.X * e_koll.X;
-            Bb_v.Y = (float)v_koll1 * e_Zentral.Y + e_nokoll.X * e_koll.Y;
-            Bb_v.Z = (float)v_koll1 * e_Zentral.Z + e_nokoll.X * e_koll.Z;
-            KgRef.Bb_v.X = (float)v_koll2 * e_Zentral.X + e_nokoll.Y * e_koll.X;
-            KgRef.Bb_v.Y = (float)v_koll2 * e_Zentral.Y + e_nokoll.Y * e_koll.Y;
-            KgRef.Bb_v.Z = (float)v_koll2 * e_Zentral.Z + e_nokoll.Y * e_koll.Z;
+            Bb_v.X = (float)v_koll1 * e_Zentral.X + (Bb_v_noKoll.X - v_koll * e_Zentral.X);
+            Bb_v.Y = (float)v_koll1 * e_Zentral.Y + (Bb_v_noKoll.Y - v_koll * e_Zentral.Y);
+            Bb_v.Z = (float)v_koll1 * e_Zentral.Z + (Bb_v_noKoll.Z - v_koll * e_Zentral.Z);
+            KgRef.Bb_v.X = (float)v_koll2 * e_Zentral.X + (Bbg_v_noKoll.X - w_koll * e_Zentral.X);
+            KgRef.Bb_v.Y = (float)v_koll2 * e_Zentral.Y + (Bbg_v_noKoll.Y - w_koll * e_Zentral.Y);
+            KgRef.Bb_v.Z = (float)v_koll2 * e_Zentral.Z + (Bbg_v_noKoll.Z - w_koll * e_Zentral.Z);
 
             // neue Beträge der Kugelgeschwindigkeit
             Bb_v_neu.X = (float)Math.Sqrt(Bb_v.X * Bb_v.X + Bb_v.Y * Bb_v.Y + Bb_v.Z * Bb_v.Z);
