@@ -21,7 +21,14 @@ namespace PPM
             }
             catch (Exception e)
             {
-                PPMobile.Ausnahmeprotokollierung(e, true);
+                if (PPMobile != null)
+                {
+                    PPMobile.Ausnahmeprotokollierung(e, true);
+                }
+                else
+                {
+                    MessageBox.Show(e.ToString());
+                }
             }
         }
 

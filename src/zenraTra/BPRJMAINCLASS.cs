@@ -40,7 +40,10 @@ namespace zenraTra
             }
             catch (Exception ex)
             {
-                BPrj.Ausnahmeprotokollierung(ex, true);
+                if (BPrj != null)
+                    BPrj.Ausnahmeprotokollierung(ex, true);
+                else
+                    MessageBox.Show(ex.ToString());
             }
         }
 
