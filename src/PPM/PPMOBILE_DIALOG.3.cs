@@ -140,7 +140,7 @@ namespace PPM
       {
         Hilftext = DialogHilfe.GetHelpString(Child);
         // GetHelpString ist eine Methode von HelpProvider
-        if (Hilftext.Length != 0)
+        if (!String.IsNullOrEmpty(Hilftext))
         {
           // <<---- Child Hilftext wird angezeigt
           MessageBox.Show(Hilftext, PPM_TEXTE.ProjektTexte[hel, 0], MessageBoxButtons.OK, MessageBoxIcon.Information);
