@@ -389,11 +389,11 @@ namespace PPM
 		private void Schwerkraft_TextBox_LostFocus(System.Object sender, System.EventArgs e)
 		{
 			int VOld = PPMGlobals.PPMSchwerkraftfaktor;
+			BGlobals.BPrj.ThreadSynchroStart();
 			try
 			{
 				if(Basis2Init == true || PPMGlobals.PPMSchwerkraftfaktor == Convert.ToInt32(Schwerkraft_TextBox.Text))
 					return;
-				BGlobals.BPrj.ThreadSynchroStart();
 				PPMGlobals.PPMSchwerkraftfaktor = Convert.ToInt32(Schwerkraft_TextBox.Text);
 				if(PPMGlobals.PPMSchwerkraftfaktor < 1)
 					throw new Exception();
@@ -422,6 +422,7 @@ namespace PPM
 					PPMGlobals.PPMSchwerkraftfaktor = 99;
 				else if(PPMGlobals.PPMSchwerkraftfaktor > 99)
 					PPMGlobals.PPMSchwerkraftfaktor = 1;
+				Schwerkraft_TextBox.Text = PPMGlobals.PPMSchwerkraftfaktor.ToString();
 				PPMGlobals.Perpetuum_Mobile.PPMProcs.Kugelbegrenzung(PPMGlobals.SpfGrmin,ref PPMGlobals.Kugel_d_min,PPMGlobals.Mit_Blocker);
 			}
 			finally
@@ -446,11 +447,11 @@ namespace PPM
 		private void Ballbewegungsrichtung_TextBox_LostFocus(System.Object sender, System.EventArgs e)
 		{
 			BASIS_GLOBALS.PointF3D VOld = PPMGlobals.Ballbewegung;
+			BGlobals.BPrj.ThreadSynchroStart();
 			try
 			{
 				if(Basis2Init == true || (PPMGlobals.Ballbewegung.X == Convert.ToInt32(BWR_X_TextBox.Text) && PPMGlobals.Ballbewegung.Y == Convert.ToInt32(BWR_Y_TextBox.Text) && PPMGlobals.Ballbewegung.Z == Convert.ToInt32(BWR_Z_TextBox.Text)))
 					return;
-				BGlobals.BPrj.ThreadSynchroStart();
 				TextBox BWR = (TextBox)sender;
 				int V = Convert.ToInt32(BWR.Text);
 				if(Math.Abs(V) > 16)
