@@ -35,6 +35,7 @@ namespace PPM
                     {
                         if (!this.BGlobals.BPrj.BSSensor_Init())
                         {
+                            this.PPMGlobals.Bbw_BSSensor = this.BWR_BSSensor_CheckBox.Checked = false;
                             SystemSounds.Question.Play();
                             MessageBox.Show(PPM_TEXTE.MessageBoxTexte[this.BGlobals.User_Language - 1, 4],
                                 PPM_TEXTE.ProjektTexte[this.BGlobals.User_Language - 1, 0], MessageBoxButtons.OK,
@@ -226,10 +227,12 @@ namespace PPM
         {
             int wert = this.PPMGlobals.Umgebungslichtwert;
 
+            int neu;
+
+            if (this.GrafikInit || (int.TryParse(this.Umgebungslicht_TextBox.Text, out neu) && this.PPMGlobals.Umgebungslichtwert == neu))
+                return;
             try
             {
-                if (this.GrafikInit || (this.PPMGlobals.Umgebungslichtwert == Convert.ToInt32(this.Umgebungslicht_TextBox.Text)))
-                    return;
                 this.BGlobals.BPrj.ThreadSynchroStart();
 
                 this.PPMGlobals.Umgebungslichtwert = Convert.ToInt32(this.Umgebungslicht_TextBox.Text);
@@ -432,10 +435,12 @@ namespace PPM
         {
             int wert = this.PPMGlobals.Kugelmax;
 
+            int neu;
+
+            if (this.Grafik2Init || (int.TryParse(this.Ballanzahl_TextBox.Text, out neu) && this.PPMGlobals.Kugelmax == neu))
+                return;
             try
             {
-                if (this.Grafik2Init || (this.PPMGlobals.Kugelmax == Convert.ToInt32(this.Ballanzahl_TextBox.Text)))
-                    return;
                 this.BGlobals.BPrj.ThreadSynchroStart();
                 this.PPMGlobals.Kugelmax = Convert.ToInt32(this.Ballanzahl_TextBox.Text);
                 if ((this.PPMGlobals.Kugelmax < 1) || (this.PPMGlobals.Kugelmax > this.PPMGlobals.PPMKUGELMAX_ANZ))
@@ -479,10 +484,12 @@ namespace PPM
         private void Ballgroesse_TextBox_LostFocus(object sender, EventArgs e)
         {
             int wert = this.PPMGlobals.KgGrFaktor;
+            int neu;
+
+            if (this.Grafik2Init || (int.TryParse(this.Ballgroesse_TextBox.Text, out neu) && this.PPMGlobals.KgGrFaktor == neu))
+                return;
             try
             {
-                if (this.Grafik2Init || (this.PPMGlobals.KgGrFaktor == Convert.ToInt32(this.Ballgroesse_TextBox.Text)))
-                    return;
                 this.BGlobals.BPrj.ThreadSynchroStart();
                 this.PPMGlobals.KgGrFaktor = Convert.ToInt32(this.Ballgroesse_TextBox.Text);
                 if (this.PPMGlobals.KgGrFaktor < 1)
@@ -528,10 +535,12 @@ namespace PPM
         {
             int wert = this.PPMGlobals.Raumfaktor;
 
+            int neu;
+
+            if (this.Grafik2Init || (int.TryParse(this.Raumtiefe_TextBox.Text, out neu) && this.PPMGlobals.Raumfaktor == neu))
+                return;
             try
             {
-                if (this.Grafik2Init || (this.PPMGlobals.Raumfaktor == Convert.ToInt32(this.Raumtiefe_TextBox.Text)))
-                    return;
                 this.BGlobals.BPrj.ThreadSynchroStart();
                 this.PPMGlobals.Raumfaktor = Convert.ToInt32(this.Raumtiefe_TextBox.Text);
                 if ((this.PPMGlobals.Raumfaktor < 1) || (this.PPMGlobals.Raumfaktor > 12))

@@ -386,7 +386,7 @@ namespace Theater.Tests
                 PPMOBILE_DIALOG d = Dialog(f);
                 Klicken(d, "BWR_BSSensor_CheckBox");
                 Assert.Contains(Gui.Meldungen(), m => m.Contains(PPM_TEXTE.MessageBoxTexte[f.BGlobals.User_Language - 1, 4]));
-                Klicken(d, "BWR_BSSensor_CheckBox");
+                Assert.False(Gui.Run(() => Teil<CheckBox>(d, "BWR_BSSensor_CheckBox").Checked || f.PPMGlobals.Bbw_BSSensor));
 
                 Environment.SetEnvironmentVariable("BASIS_ACCELEROMETER", "1,0,-0.5");
                 Klicken(d, "BWR_BSSensor_CheckBox");
