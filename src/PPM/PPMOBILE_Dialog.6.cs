@@ -193,6 +193,7 @@ namespace PPM
       if (KlangInit) { return; }
 
       BGlobals.BPrj.ThreadSynchroStart();
+      try {
 
       if (Klang_aus_RadioButton.Checked) {PPMGlobals.Klangthema = 0;}
       if (Klang1_RadioButton.Checked) {PPMGlobals.Klangthema = 1;}
@@ -216,7 +217,10 @@ namespace PPM
        PPMGlobals.DSound.PPMKlangthema(PPMGlobals.KugelRect,PPMGlobals.Raumtiefe,PPMGlobals.Klangthema,PPMGlobals.Klang3D);
       }
 
-      BGlobals.BPrj.ThreadSynchroEnde();
+      }
+      finally {
+        BGlobals.BPrj.ThreadSynchroEnde();
+      }
     }
 
 
@@ -246,7 +250,7 @@ namespace PPM
           else
             PPMGlobals.Klang3D=false;
 
-          if (PPMGlobals.DSound.DirectSoundOK)
+          if (PPMGlobals.DSound != null && PPMGlobals.DSound.DirectSoundOK)
           {//edit B DirectSoundOK
             PPMGlobals.DSound.Set3DBuffer(PPMGlobals.Klang3D,PPMGlobals.KugelRect,PPMGlobals.Raumtiefe,PPMGlobals.DSound.RefDS3DBuffer,PPMGlobals.DSound.Backbuffer_Datei,PPMGlobals.DSound.RefDS3DBackbuffer);
             PPMGlobals.DSound.Set3DListener(PPMGlobals.KugelRect,PPMGlobals.Positionsmodus,PPMGlobals.Raumtiefe);   
