@@ -203,7 +203,7 @@ namespace PPM
             set
             {
                 var i = BASIS_MENUE_TEXTE.KontextMenueTexte.GetLength(1);
-                if (BGlobals.BasisHauptMenue != null && BGlobals.BasisKontextMenue != null)
+                if (Positionsmodus_Privat > 0 && BGlobals.BasisHauptMenue != null && BGlobals.BasisKontextMenue != null)
                 {
                     // The old entry is unchecked before the new value is stored, so only one mode
                     // stays checked. Assigning the same value unchecks and then checks the same
