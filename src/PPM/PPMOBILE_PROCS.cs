@@ -375,6 +375,7 @@ namespace PPM
           Hintergrund(PPMGlobals.SrD.ShowraumBodenRect, raumfaktor, PPMGlobals.Raumgrafik, Farbwechsel, PPMGlobals.Raumtiefe, ref PPMGlobals.HatchStyle);
 
         basisGrafik.DrawImage(HintergrundBitmap, 0, 0);
+        basisGrafik.Dispose();
       }
       catch (Exception e)
       {
@@ -406,11 +407,17 @@ namespace PPM
         if (BPrj.MdiParent is TheaterPrj.ALMEZO_THEATER)
         {
           BPrj.MdiParent.Visible = false;
-          Thread.Sleep(1000);
-          Point kugelEcke = new Point(PPMGlobals.KugelRect.Left, PPMGlobals.KugelRect.Top);
-          Point bildschirmEcke = BPrj.PointToScreen(kugelEcke);
-          HintergrundGrafik.CopyFromScreen(bildschirmEcke, kugelEcke, PPMGlobals.KugelRect.Size);
-          BPrj.MdiParent.Visible = true;
+          try
+          {
+            Thread.Sleep(1000);
+            Point kugelEcke = new Point(PPMGlobals.KugelRect.Left, PPMGlobals.KugelRect.Top);
+            Point bildschirmEcke = BPrj.PointToScreen(kugelEcke);
+            HintergrundGrafik.CopyFromScreen(bildschirmEcke, kugelEcke, PPMGlobals.KugelRect.Size);
+          }
+          finally
+          {
+            BPrj.MdiParent.Visible = true;
+          }
         }
         return;
       }
@@ -809,7 +816,7 @@ namespace PPM
           Color mittelFarbe = Zentralfarbe;
           Diffuse_Reflexion(ref mittelFarbe, Raumfaktor);
           brush.CenterColor = mittelFarbe;
-          brush.CenterPoint = new PointF(RaumbodenRect.Width / 2, RaumbodenRect.Height / 2);
+          brush.CenterPoint = new PointF(RaumbodenRect.Left + RaumbodenRect.Width / 2, RaumbodenRect.Top + RaumbodenRect.Height / 2);
           Color[] farben = (Color[])SurroundColor.Clone();
           brush.SurroundColors = farben;
           brush.SetBlendTriangularShape(0.5f, 0.5f);
@@ -1161,7 +1168,7 @@ namespace PPM
           PPMGlobals.Klangthema = GetPPInt(sektion, schluessel, 0, PPMGlobals.PPM_Dateiname.ToString());
           if (PPMGlobals.Klangthema < 0 || (BGlobals.TESTVERSION && PPMGlobals.Klangthema > 3 || !BGlobals.TESTVERSION && PPMGlobals.Klangthema > 14))
             PPMGlobals.Klangthema = 1;
-          if (altesKlangthema != PPMGlobals.Klangthema)
+          if (altesKlangthema != PPMGlobals.Klangthema && PPMGlobals.DSound != null)
             PPMGlobals.DSound.PPMKlangthema(PPMGlobals.KugelRect, PPMGlobals.Raumtiefe, PPMGlobals.Klangthema, PPMGlobals.Klang3D);
 
           BPrj.ErzeugeFormMenues(ref BGlobals.BasisHauptMenue, ref BGlobals.BasisKontextMenue, BGlobals.User_Language);
@@ -1530,9 +1537,9 @@ namespace PPM
       int rot = Color1.R;
       int gruen = Color1.G;
       int blau = Color1.B;
-      rot = (int)(rot * Faktor) << 16 & 0xFF0000;
-      gruen = (int)(gruen * Faktor) << 8 & 0x00FF00;
-      blau = (int)(blau * Faktor) & 0x0000FF;
+      rot = Math.Min((int)(rot * Faktor), 255) << 16 & 0xFF0000;
+      gruen = Math.Min((int)(gruen * Faktor), 255) << 8 & 0x00FF00;
+      blau = Math.Min((int)(blau * Faktor), 255) & 0x0000FF;
       return Color.FromArgb(alpha | rot | gruen | blau);
     }
 
