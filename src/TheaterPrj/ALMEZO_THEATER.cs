@@ -166,6 +166,10 @@ namespace TheaterPrj
 				if     (Aktion == 1) {MessageBox.Show(TheaterGlobals.MessageBoxTexte[TheaterGlobals.User_Language - 1, 2], this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);}
 				else if(Aktion == 2) {MessageBox.Show(TheaterGlobals.MessageBoxTexte[TheaterGlobals.User_Language - 1, 3], this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);}
 			}
+			finally
+			{
+				if (fs != null) {fs.Close();}
+			}
 			return Pfad;
 		}
 
@@ -712,7 +716,8 @@ namespace TheaterPrj
             catch (Exception exc)
             {
                 // Fehler in Text schreiben
-				NorriNex.Ausnahmeprotokollierung(exc, true);
+				if (NorriNex != null) {NorriNex.Ausnahmeprotokollierung(exc, true);}
+				else {MessageBox.Show(exc.ToString());}
             }
 		}
 
