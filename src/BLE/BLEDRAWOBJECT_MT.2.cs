@@ -186,7 +186,7 @@ namespace BLE
 				points[index].Y = ppmobject.vertex[polygon.vertex[index]].wy + Origin.Y;
 			}
 			Color kugelcolor = polygon.color;
-			float diffus_reflex = ((float)Entfernung / (float)(KugelRect.Bottom - KugelRect.Top));
+			float diffus_reflex = (Entfernung / (float)(KugelRect.Bottom - KugelRect.Top));
 			BLEGlobals.Blocker_Ebenen.BLEGrafik.Diffuse_Reflexion(ref kugelcolor, diffus_reflex);
 			if (kugelcolor == Color.White)
 			{
@@ -420,9 +420,9 @@ namespace BLE
 			{
 				sbvertex v = new sbvertex();
 				v = ppmobject.vertex[i];
-				ppmobject.vertex[i].wx = (int)((float)v.lx * matrix[0, 0] + (float)v.ly * matrix[1, 0] + (float)v.lz * matrix[2, 0] + matrix[3, 0]);
-				ppmobject.vertex[i].wy = (int)((float)v.lx * matrix[0, 1] + (float)v.ly * matrix[1, 1] + (float)v.lz * matrix[2, 1] + matrix[3, 1]);
-				ppmobject.vertex[i].wz = (int)((float)v.lx * matrix[0, 2] + (float)v.ly * matrix[1, 2] + (float)v.lz * matrix[2, 2] + matrix[3, 2]);
+				ppmobject.vertex[i].wx = (int)(v.lx * matrix[0, 0] + v.ly * matrix[1, 0] + v.lz * matrix[2, 0] + matrix[3, 0]);
+				ppmobject.vertex[i].wy = (int)(v.lx * matrix[0, 1] + v.ly * matrix[1, 1] + v.lz * matrix[2, 1] + matrix[3, 1]);
+				ppmobject.vertex[i].wz = (int)(v.lx * matrix[0, 2] + v.ly * matrix[1, 2] + v.lz * matrix[2, 2] + matrix[3, 2]);
 			}
 		}
 		void int_transform(sbobject ppmobject)

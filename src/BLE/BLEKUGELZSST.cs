@@ -135,12 +135,12 @@ namespace BLE {
 					DBetragMittelpunktKgNeu = (float)KGr / 2;
 					DBetragMittelpunktKgRef = (float)KgGetroffen[i].Kugel_d_Decke / 2;
 					DBetragRadien = DBetragMittelpunktKgNeu + DBetragMittelpunktKgRef;
-					MittelpunktKgNeu.X = (float)PosNeu.X + DBetragMittelpunktKgNeu;
-					MittelpunktKgNeu.Y = (float)PosNeu.Y + DBetragMittelpunktKgNeu;
-					MittelpunktKgNeu.Z = (float)PosNeu.Z - DBetragMittelpunktKgNeu;
-					MittelpunktKgRef.X = (float)KgGetroffen[i].Pos.X + DBetragMittelpunktKgRef;
-					MittelpunktKgRef.Y = (float)KgGetroffen[i].Pos.Y + DBetragMittelpunktKgRef;
-					MittelpunktKgRef.Z = (float)KgGetroffen[i].Pos.Z - DBetragMittelpunktKgRef;
+					MittelpunktKgNeu.X = PosNeu.X + DBetragMittelpunktKgNeu;
+					MittelpunktKgNeu.Y = PosNeu.Y + DBetragMittelpunktKgNeu;
+					MittelpunktKgNeu.Z = PosNeu.Z - DBetragMittelpunktKgNeu;
+					MittelpunktKgRef.X = KgGetroffen[i].Pos.X + DBetragMittelpunktKgRef;
+					MittelpunktKgRef.Y = KgGetroffen[i].Pos.Y + DBetragMittelpunktKgRef;
+					MittelpunktKgRef.Z = KgGetroffen[i].Pos.Z - DBetragMittelpunktKgRef;
 
 					MittMittRef.X = MittelpunktKgRef.X - MittelpunktKgNeu.X;
 					MittMittRef.Y = MittelpunktKgRef.Y - MittelpunktKgNeu.Y;
@@ -192,12 +192,12 @@ namespace BLE {
 			BASIS_GLOBALS.PointF3D k = KgRef.Bb_v;
 			KgBtest = KGr / 2;
 			KgRtest = KgRef.Kugel_d_Decke / 2;
-			MittelpunktKgNeu.X = (float)PosNeu.X + (float)KgBtest;
-			MittelpunktKgNeu.Y = (float)PosNeu.Y + (float)KgBtest;
-			MittelpunktKgNeu.Z = (float)PosNeu.Z - (float)KgBtest;
-			MittelpunktKgRef.X = (float)KgRef.Pos.X + (float)KgRtest;
-			MittelpunktKgRef.Y = (float)KgRef.Pos.Y + (float)KgRtest;
-			MittelpunktKgRef.Z = (float)KgRef.Pos.Z - (float)KgRtest;
+			MittelpunktKgNeu.X = PosNeu.X + (float)KgBtest;
+			MittelpunktKgNeu.Y = PosNeu.Y + (float)KgBtest;
+			MittelpunktKgNeu.Z = PosNeu.Z - (float)KgBtest;
+			MittelpunktKgRef.X = KgRef.Pos.X + (float)KgRtest;
+			MittelpunktKgRef.Y = KgRef.Pos.Y + (float)KgRtest;
+			MittelpunktKgRef.Z = KgRef.Pos.Z - (float)KgRtest;
 			MittMittRef.X = MittelpunktKgRef.X - MittelpunktKgNeu.X;
 			MittMittRef.Y = MittelpunktKgRef.Y - MittelpunktKgNeu.Y;
 			MittMittRef.Z = MittelpunktKgRef.Z - MittelpunktKgNeu.Z;

@@ -488,7 +488,7 @@ namespace BLE
 			// 
 			// Mitspielername_Label
 			// 
-			this.Mitspielername_Label.Font = new System.Drawing.Font("Arial Rounded MT Bold", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Mitspielername_Label.Font = new System.Drawing.Font("Arial Rounded MT Bold", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.Mitspielername_Label.Location = new System.Drawing.Point(8, 18);
 			this.Mitspielername_Label.Name = "Mitspielername_Label";
 			this.Mitspielername_Label.Size = new System.Drawing.Size(150, 44);
@@ -1316,7 +1316,7 @@ namespace BLE
 			{
 				if (InvokeRequired)
 				{
-					BeginInvoke((Delegate)(new LoadHandlerDelegate (LoadHandler)), obj, ea);
+					BeginInvoke(new LoadHandlerDelegate(LoadHandler), obj, ea);
 					return;
 				}
 
@@ -1905,7 +1905,7 @@ namespace BLE
 			{
 				if (InvokeRequired)
 				{
-					BeginInvoke((Delegate)(new DialogDelegate (Programm_Init)), Kontrollen_Init, Text_Init);
+					BeginInvoke(new DialogDelegate(Programm_Init), Kontrollen_Init, Text_Init);
 					return;
 				}
 
@@ -2126,7 +2126,7 @@ namespace BLE
 			{
 				if (InvokeRequired)
 				{
-					BeginInvoke((Delegate)(new DialogDelegate (Basis_Init)), Kontrollen_Init, Text_Init);
+					BeginInvoke(new DialogDelegate(Basis_Init), Kontrollen_Init, Text_Init);
 					return;
 				}
 
@@ -2402,7 +2402,7 @@ namespace BLE
 			{
 				if (InvokeRequired)
 				{
-					BeginInvoke((Delegate)(new DialogDelegate (Basis2_Init)), Kontrollen_Init, Text_Init);
+					BeginInvoke(new DialogDelegate(Basis2_Init), Kontrollen_Init, Text_Init);
 					return;
 				}
 
@@ -2824,7 +2824,7 @@ namespace BLE
 			{
 				if (InvokeRequired)
 				{
-					BeginInvoke((Delegate)(new DialogDelegate (Grafik_Init)), Kontrollen_Init, Text_Init);
+					BeginInvoke(new DialogDelegate(Grafik_Init), Kontrollen_Init, Text_Init);
 					return;
 				}
 
@@ -3013,7 +3013,7 @@ namespace BLE
 			{
 				if (InvokeRequired)
 				{
-					BeginInvoke((Delegate)(new DialogDelegate (Grafik2_Init)), Kontrollen_Init, Text_Init);
+					BeginInvoke(new DialogDelegate(Grafik2_Init), Kontrollen_Init, Text_Init);
 					return;
 				}
 
@@ -3376,7 +3376,7 @@ namespace BLE
 			{
 				if (InvokeRequired)
 				{
-					BeginInvoke((Delegate)(new DialogDelegate (Klang_Init)), Kontrollen_Init, Text_Init);
+					BeginInvoke(new DialogDelegate(Klang_Init), Kontrollen_Init, Text_Init);
 					return;
 				}
 

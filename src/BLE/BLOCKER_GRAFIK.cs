@@ -282,9 +282,9 @@ private void Hintergrund(Rectangle RaumbodenRect, float Raumfaktor, int Raumgraf
 													+ Steigung_quad * Raumfaktor * Raumfaktor;
 		   if (Minderungsfaktor < 1.0)
 			   Minderungsfaktor = 1.0f;
-		   intensity =  (int)((float)intensity / Minderungsfaktor);
-		   intensity1 = (int)((float)intensity1 / Minderungsfaktor);
-		   intensity2 = (int)((float)intensity2 / Minderungsfaktor);
+		   intensity =  (int)(intensity / Minderungsfaktor);
+		   intensity1 = (int)(intensity1 / Minderungsfaktor);
+		   intensity2 = (int)(intensity2 / Minderungsfaktor);
 		   Farbwert = Color.FromArgb(intensity, intensity1, intensity2);
 		  }
 

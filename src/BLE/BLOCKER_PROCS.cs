@@ -421,13 +421,13 @@ namespace BLE
                                  ref System.Drawing.Rectangle ShowraumBodenRect)
       {
          Raumtiefe.X = 0;
-         Raumtiefe.Y = (int)((float)SpfGrmin * Raumfaktor);
+         Raumtiefe.Y = (int)(SpfGrmin * Raumfaktor);
 
-         int Bodenbreite = (int)((float)ShowraumRect.Height / (Raumfaktor * 0.6f + 1f));
+         int Bodenbreite = (int)(ShowraumRect.Height / (Raumfaktor * 0.6f + 1f));
          ShowraumBodenRect.Y = ShowraumRect.Top + ShowraumRect.Height / 2 - Bodenbreite / 2;
          ShowraumBodenRect.Height = Bodenbreite;
 
-         Bodenbreite = (int)((float)ShowraumRect.Width / (Raumfaktor * 0.6f + 1f));
+         Bodenbreite = (int)(ShowraumRect.Width / (Raumfaktor * 0.6f + 1f));
          ShowraumBodenRect.X = ShowraumRect.Left + ShowraumRect.Width / 2 - Bodenbreite / 2;
          ShowraumBodenRect.Width = Bodenbreite;
       }
@@ -918,7 +918,7 @@ namespace BLE
             //
             // OK
             //
-            this.OK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
+            this.OK.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left);
             this.OK.DialogResult = System.Windows.Forms.DialogResult.Ignore;
             this.OK.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.OK.Location = new System.Drawing.Point(108, 45);
@@ -930,7 +930,7 @@ namespace BLE
             // TextBox
             //
             this.TextBox.BackColor = System.Drawing.Color.SpringGreen;
-            this.TextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
+            this.TextBox.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left);
             this.TextBox.Location = new System.Drawing.Point(4, 16);
             this.TextBox.Size = new System.Drawing.Size(100, 24);
             this.TextBox.MaxLength = 40;
@@ -1068,7 +1068,7 @@ namespace BLE
             //
             // OK
             //
-            this.OK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
+            this.OK.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left);
             this.OK.DialogResult = System.Windows.Forms.DialogResult.Ignore;
             this.OK.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.OK.Location = new System.Drawing.Point(112, 155);
@@ -1080,7 +1080,7 @@ namespace BLE
             // textBox
             //
             this.textBox.BackColor = System.Drawing.Color.SpringGreen;
-            this.textBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
+            this.textBox.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left);
             this.textBox.Location = new System.Drawing.Point(12, 75);
             this.textBox.Name = "textBox";
             this.textBox.Size = new System.Drawing.Size(100, 24);
@@ -1268,7 +1268,7 @@ namespace BLE
             //
             // OK
             //
-            this.OK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.OK.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.OK.DialogResult = System.Windows.Forms.DialogResult.Ignore;
             this.OK.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.OK.Location = new System.Drawing.Point(100, 232);
@@ -1279,7 +1279,7 @@ namespace BLE
             //
             // Reset
             //
-            this.Reset.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.Reset.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.Reset.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.Reset.Location = new System.Drawing.Point(245, 240);
             this.Reset.Size = new System.Drawing.Size(50, 24);

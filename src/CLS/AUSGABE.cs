@@ -144,7 +144,7 @@ namespace CLS
                     if (CLSGlobals.Grafikmodus == 204)
                     {
                         Pen p = new Pen(CLSGlobals.ZellenPal[3]);   // Freie-Zellen-Vordergrundfarbe
-                        if ((object)GDIAusgabe == (object)BGlobals.GDIPlus)
+                        if (GDIAusgabe == BGlobals.GDIPlus)
                             GDIAusgabe.DrawLine(p, CLSGlobals.ClHalbe2 - 1, 0, CLSGlobals.ClHalbe2 - 1, BGlobals.GDIPlusClientSize.Height);
                         else
                             GDIAusgabe.DrawLine(p, (CLSGlobals.ClHalbe2 - 1) - BitBltKoord.X, 0, (CLSGlobals.ClHalbe2 - 1) - BitBltKoord.X, BitBltSize.Y);
@@ -156,7 +156,7 @@ namespace CLS
                 }
                 else
                 {
-                    if ((object)GDIAusgabe == (object)BGlobals.BitmapGrafik)
+                    if (GDIAusgabe == BGlobals.BitmapGrafik)
                         BGlobals.GDIPlus.DrawImage(BGlobals.BasisBitmap, BitBltKoord.X, BitBltKoord.Y);
                     Ausg_Aktion = 0;
                 }
@@ -230,8 +230,8 @@ namespace CLS
             }
             else
             {
-                Hz_p2.X = (int)((float)SpaltenAnz * CLSGlobals.Zellen_d + 1F);
-                Hz_p2.Y = (int)((float)ZeilenAnz * CLSGlobals.Zellen_d + 1F);
+                Hz_p2.X = (int)(SpaltenAnz * CLSGlobals.Zellen_d + 1F);
+                Hz_p2.Y = (int)(ZeilenAnz * CLSGlobals.Zellen_d + 1F);
             }
             if (CLSGlobals.Grafikmodus == 204)
                 Hz_p2.X += CLSGlobals.ClHalbe2;
@@ -267,8 +267,8 @@ namespace CLS
             }
             else
             {
-                BitBltSizeAlt.Y = (int)((float)Hz_p2.Y + CLSGlobals.Zellen_d + 1F);
-                BitBltSizeAlt.X = (int)((float)Hz_p2.X + CLSGlobals.Zellen_d + 1F);
+                BitBltSizeAlt.Y = (int)(Hz_p2.Y + CLSGlobals.Zellen_d + 1F);
+                BitBltSizeAlt.X = (int)(Hz_p2.X + CLSGlobals.Zellen_d + 1F);
             }
 
             try
@@ -413,7 +413,7 @@ namespace CLS
             if (CLSGlobals.ZPGr > 4)
                 HzZellenKoord.Y = ZellenKoord.Y + Zeilen * CLSGlobals.ZPGr;
             else
-                HzZellenKoord.Y = ZellenKoord.Y + ((int)((float)Zeilen * CLSGlobals.Zellen_d));
+                HzZellenKoord.Y = ZellenKoord.Y + ((int)(Zeilen * CLSGlobals.Zellen_d));
 
             Hz_i = SpaltenAnz;
             if (CLSGlobals.Zellen_d < 4F)
@@ -474,7 +474,7 @@ namespace CLS
                         if (CLSGlobals.ZPGr > 4)
                             HzZellenKoord.X += CLSGlobals.ZPGr;
                         else
-                            HzZellenKoord.X = ZellenKoord.X + ((int)((float)Hz_k * CLSGlobals.Zellen_d));
+                            HzZellenKoord.X = ZellenKoord.X + ((int)(Hz_k * CLSGlobals.Zellen_d));
                     }
                 }
             }
@@ -521,7 +521,7 @@ namespace CLS
                         if (CLSGlobals.ZPGr > 4)
                             HzZellenKoord.X += CLSGlobals.ZPGr;
                         else
-                            HzZellenKoord.X = ZellenKoord.X + ((int)((float)Hz_k * CLSGlobals.Zellen_d));
+                            HzZellenKoord.X = ZellenKoord.X + ((int)(Hz_k * CLSGlobals.Zellen_d));
                     }
                 }
             }
@@ -733,7 +733,7 @@ namespace CLS
                 else
                     ergebnis = 0;
 
-                return ((short)ergebnis);
+                return ergebnis;
                 // ************
             }
 
@@ -811,7 +811,7 @@ namespace CLS
                     zeili3 += 2;
                 }
             } // for   Ze_Index  ...
-            return ((short)ergebnis);
+            return ergebnis;
         }
 
 
@@ -883,10 +883,10 @@ namespace CLS
                             }
                             else
                             {
-                                if ((Ausg_Aktion != 0 && (object)GDIAusgabe == (object)BGlobals.GDIPlus) || (Ausg_Aktion == 2 && Icon_Ausg == false))
+                                if ((Ausg_Aktion != 0 && GDIAusgabe == BGlobals.GDIPlus) || (Ausg_Aktion == 2 && Icon_Ausg == false))
                                     Ausg_Aktion = 0;
                                 Zeilenausgabe(CLSGlobals.Ausgabezwang, ref Ausg_Aktion);
-                                if ((object)GDIAusgabe != (object)BGlobals.GDIPlus)
+                                if (GDIAusgabe != BGlobals.GDIPlus)
                                 {
                                     Icon_Ausg = true; Icon_ClArea.X = BGlobals.GDIPlusClientSize.Width; Icon_ClArea.Y = BGlobals.GDIPlusClientSize.Height;
                                 }

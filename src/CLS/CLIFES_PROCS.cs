@@ -266,12 +266,12 @@ namespace CLS
                   {
                      int Farbwert;
                      string Keyname = "FW" + j.ToString();
-                     Farbwert = this.GetPPInt("Color LIFE", Keyname, (int)0x73E1C562, Dateiname);
+                     Farbwert = this.GetPPInt("Color LIFE", Keyname, 0x73E1C562, Dateiname);
                      Dateiname = null;
                      // The default passed to GetPPInt serves as a marker: getting it back means
                      // the key was absent, so that entry stays unset and the file is reported once
                      // as incomplete.
-                     if (Farbwert == (int)0x73E1C562)
+                     if (Farbwert == 0x73E1C562)
                      {
                         alles_vorhanden = false;
                      }
@@ -378,7 +378,7 @@ namespace CLS
             {
                // With no file at all, slot 0's text in RRAdr is parsed, the stored name is cleared
                // and the title shows Start.rr.
-               CLSGlobals.RRIndex = (byte)0;
+               CLSGlobals.RRIndex = 0;
                RREingUmw(ref CLSGlobals.RRLeben, ref CLSGlobals.RRNeue, CLSGlobals.RRAdr[CLSGlobals.RRIndex].ToString());
                CLSGlobals.RRDateiname.Remove(0, CLSGlobals.RRDateiname.Length);
                CLSGlobals.RRDateititel.Remove(0, this.CLSGlobals.RRDateititel.Length);
@@ -828,8 +828,8 @@ namespace CLS
                      // mouse (37,20) give cell (14,7).
                      CLSGlobals.MausZellenPos.X = CLSGlobals.MatrAusgNp.X + MausPos.X / CLSGlobals.ZPGr;
                      CLSGlobals.MausZellenPos.Y = CLSGlobals.MatrAusgNp.Y + MausPos.Y / CLSGlobals.ZPGr;
-                     Vergleich.X = CLSGlobals.MatrAusgNp.X + (int)CLSGlobals.CursorPos.X / CLSGlobals.ZPGr;
-                     Vergleich.Y = CLSGlobals.MatrAusgNp.Y + (int)CLSGlobals.CursorPos.Y / CLSGlobals.ZPGr;
+                     Vergleich.X = CLSGlobals.MatrAusgNp.X + CLSGlobals.CursorPos.X / CLSGlobals.ZPGr;
+                     Vergleich.Y = CLSGlobals.MatrAusgNp.Y + CLSGlobals.CursorPos.Y / CLSGlobals.ZPGr;
                   }
                StatusBarText(32, CLSGlobals.Aktion, CLSGlobals.konstant, CLSGlobals.alternierend, CLSGlobals.ausgestorben, CLSGlobals.Generation, CLSGlobals.ZellenAnz, CLSGlobals.MausZellenPos, CLSGlobals.ColorLIFESound.CLifeS.Gestalten_Neu);
                // Vergleich uses the same mapping on the last CursorPos, so cells rather than
@@ -1569,8 +1569,8 @@ namespace CLS
                {
                   buffer.Remove(0, buffer.Length);
                   buffer.Insert(0, "Leben2,3 Neue3");
-                  CLSGlobals.RRLeben = (byte)12;
-                  CLSGlobals.RRNeue = (byte)8;
+                  CLSGlobals.RRLeben = 12;
+                  CLSGlobals.RRNeue = 8;
                   alle_okay = false;
                }
                CLSGlobals.Gen0_RRLeben = CLSGlobals.RRLeben;
@@ -1676,12 +1676,12 @@ namespace CLS
                         CLSGlobals.RRIndex = BGlobals.rand.Next(Math.Max(0, CLSGlobals.Schrw_Neue - CLSGlobals.Schrw_Leben + 1)) + CLSGlobals.Schrw_Leben - 1;
                         if (CLSGlobals.RRIndex < 0 || CLSGlobals.RRIndex > 24)
                         {
-                           CLSGlobals.RRIndex = (byte)0;
+                           CLSGlobals.RRIndex = 0;
                         }
                      }
                      else
                      {
-                        CLSGlobals.RRIndex = (byte)0;
+                        CLSGlobals.RRIndex = 0;
                      }
                      // The whole list is read, the chosen slot becomes the design's rule, and the
                      // list file's path and title replace the current ones.
@@ -1895,8 +1895,8 @@ namespace CLS
                {
                   buffer.Remove(0, buffer.Length);
                   buffer.Insert(0, "Leben2,3 Neue3");
-                  CLSGlobals.RRLeben = (byte)12;
-                  CLSGlobals.RRNeue = (byte)8;
+                  CLSGlobals.RRLeben = 12;
+                  CLSGlobals.RRNeue = 8;
                   alle_okay = false;
                }
                CLSGlobals.Gen0_RRLeben = CLSGlobals.RRLeben;
@@ -2024,12 +2024,12 @@ namespace CLS
                         CLSGlobals.RRIndex = BGlobals.rand.Next(Math.Max(0, CLSGlobals.Schrw_Neue - CLSGlobals.Schrw_Leben + 1)) + CLSGlobals.Schrw_Leben - 1;
                         if (CLSGlobals.RRIndex < 0 || CLSGlobals.RRIndex > 24)
                         {
-                           CLSGlobals.RRIndex = (byte)0;
+                           CLSGlobals.RRIndex = 0;
                         }
                      }
                      else
                      {
-                        CLSGlobals.RRIndex = (byte)0;
+                        CLSGlobals.RRIndex = 0;
                      }
                      RRLesen(RR_Pfad, CLSGlobals.RRIndex, CLSGlobals.RRAdr, ref CLSGlobals.RRLeben, ref CLSGlobals.RRNeue);
                      CLSGlobals.Gen_0_RR.Remove(0, CLSGlobals.Gen_0_RR.Length);

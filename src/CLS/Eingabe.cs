@@ -442,7 +442,7 @@ namespace CLS
 				CLSGlobals.GenNull = CLSGlobals.HzGenNull = false;
 				CLSGlobals.AktGen = true;
 
-				TheaterPrj.ALMEZO_THEATER TheaterForm = (TheaterPrj.ALMEZO_THEATER) (CLSGlobals.ColorLIFESound.MdiParent as TheaterPrj.ALMEZO_THEATER);
+				TheaterPrj.ALMEZO_THEATER TheaterForm = CLSGlobals.ColorLIFESound.MdiParent as TheaterPrj.ALMEZO_THEATER;
 				if (TheaterForm != null)
 				{
 					if (TheaterForm.TheaterGlobals.CLS_Ablauf_Dialog != null)

@@ -256,7 +256,7 @@ namespace CLS
             }
             int ISCol;
             if (CLSGlobals.ZPGr >= -3) { ISCol = 9; }
-            else { ISCol = (int)(CLSGlobals.ZPGr * CLSGlobals.ZPGr); }
+            else { ISCol = CLSGlobals.ZPGr * CLSGlobals.ZPGr; }
             System.Drawing.Color[] sCol = new System.Drawing.Color[ISCol];
             int ZahlMFeld = 1; int Farbmischung = CLSGlobals.Farbmischung;
             System.Drawing.Point MatrixFeldPos = System.Drawing.Point.Empty;

@@ -313,7 +313,7 @@ namespace PPM
             // Distance over the height of KugelRect: Entfernung 300 with a rectangle 100 high
             // gives 3.0. A zero-height rectangle gives infinity, or NaN when Entfernung is also 0,
             // rather than throwing.
-            screenfaktor = (float)((float)Entfernung / (float)(KugelRect.Bottom - KugelRect.Top));
+            screenfaktor = (float)(Entfernung / (float)(KugelRect.Bottom - KugelRect.Top));
             // col is passed by ref, so the shaded colour replaces the face colour for the fill;
             // the outline stays black.
             PPMProcs.Diffuse_Reflexion(ref col, screenfaktor);
@@ -529,7 +529,7 @@ namespace PPM
             // Table entries are rescaled so 32000 becomes 2048 (1.0): an entry of 16000 gives
             // 16000·2048/32000 = 1024, or 0.5. The table is read at |a_rad|, so the sign is
             // restored afterwards for the odd sine; the even cosine needs no flip.
-            t = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad)] << 11) / 32000;
+            t = (PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad)] << 11) / 32000;
             if (a_rad < 0)
             {
                 t = 0 - t;
@@ -540,12 +540,12 @@ namespace PPM
             int_xmat[0, 2] = 0;
             int_xmat[0, 3] = 0;
             int_xmat[1, 0] = 0;
-            int_xmat[1, 1] = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
+            int_xmat[1, 1] = (PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
             int_xmat[1, 2] = t;
             int_xmat[1, 3] = 0;
             int_xmat[2, 0] = 0;
             int_xmat[2, 1] = -t;
-            int_xmat[2, 2] = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
+            int_xmat[2, 2] = (PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
             int_xmat[2, 3] = 0;
             int_xmat[3, 0] = 0;
             int_xmat[3, 1] = 0;
@@ -559,13 +559,13 @@ namespace PPM
             {
                 a_rad = 1;
             }
-            t = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad)] << 11) / 32000;
+            t = (PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad)] << 11) / 32000;
             if (a_rad < 0)
             {
                 t = 0 - t;
             }
 
-            int_ymat[0, 0] = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
+            int_ymat[0, 0] = (PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
             int_ymat[0, 1] = 0;
             int_ymat[0, 2] = -t;
             int_ymat[0, 3] = 0;
@@ -575,7 +575,7 @@ namespace PPM
             int_ymat[1, 3] = 0;
             int_ymat[2, 0] = t;
             int_ymat[2, 1] = 0;
-            int_ymat[2, 2] = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
+            int_ymat[2, 2] = (PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
             int_ymat[2, 3] = 0;
             int_ymat[3, 0] = 0;
             int_ymat[3, 1] = 0;
@@ -588,17 +588,17 @@ namespace PPM
             {
                 a_rad = 1;
             }
-            t = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad)] << 11) / 32000;
+            t = (PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad)] << 11) / 32000;
             if (a_rad < 0)
             {
                 t = 0 - t;
             }
-            int_zmat[0, 0] = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
+            int_zmat[0, 0] = (PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
             int_zmat[0, 1] = t;
             int_zmat[0, 2] = 0;
             int_zmat[0, 3] = 0;
             int_zmat[1, 0] = -t;
-            int_zmat[1, 1] = ((int)PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
+            int_zmat[1, 1] = (PPMOBILE_GLOBALS.PPMSINTAB[Math.Abs(a_rad) + 90] << 11) / 32000;
             int_zmat[1, 2] = 0;
             int_zmat[1, 3] = 0;
             int_zmat[2, 0] = 0;

@@ -774,7 +774,7 @@ namespace PPM
             }
             else
             {
-                betrag_da = (float)this.PPMKgVw.PPMobile.Kugelweg * 
+                betrag_da = PPMKgVw.PPMobile.Kugelweg * 
                             this.PPMGlobals.Kugel_v;
             }
 

@@ -195,7 +195,7 @@ namespace PPM {
 				else {
 					ObjInd = 0;
 				}
-				Kugel_d_Decke_Arr[Index] = (int)((float)(PPMGlobals.Kugel_d_min + PPMGlobals.Kugel_d_min * ObjInd / Kugelform_Anz) * (PPMGlobals.Raumfaktor * 0.6f + 1.0));
+				Kugel_d_Decke_Arr[Index] = (int)((PPMGlobals.Kugel_d_min + PPMGlobals.Kugel_d_min * ObjInd / Kugelform_Anz) * (PPMGlobals.Raumfaktor * 0.6f + 1.0));
 
 				KgMin[Index] = PPMGlobals.Kugel_d_min + PPMGlobals.Kugel_d_min * ObjInd / Kugelform_Anz;
 

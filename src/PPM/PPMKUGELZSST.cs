@@ -172,7 +172,7 @@ namespace PPM
                     || (PosNeu.X + KGr) < (KgGetroffen[i].Pos.X)
                     || PosNeu.X > (KgGetroffen[i].Pos.X + KgGetroffen[i].Kugel_d_Decke))
                 {	// Kugeln gehen wahrscheinlich nicht bereits ineinander (oft wird in der zweiten Schleife noch bestätigt)
-                    if ((object)KgGetroffen[i] == (object)KgZsst_vorher) KgZsst_vorher = null;
+                    if (KgGetroffen[i] == KgZsst_vorher) KgZsst_vorher = null;
                 }
                 else
                 {	// mögliche Kollision
@@ -201,12 +201,12 @@ namespace PPM
                     }
                     else if ((AbstandHK_Betrag - KgZs) <= -2) // immer noch Irrweg
                         cKg = 1;
-                    if ((object)KgGetroffen[i] != (object)KgZsst_vorher && cKg >= 0)
+                    if (KgGetroffen[i] != KgZsst_vorher && cKg >= 0)
                     {	// schwache Kennungen notwendig
                         KgGetroffen_neu[n] = KgGetroffen[i];
                         n++;
                     }
-                    if ((object)KgGetroffen[i] == (object)KgZsst_vorher && cKg < 0)
+                    if (KgGetroffen[i] == KgZsst_vorher && cKg < 0)
                         KgZsst_vorher = null;
                     if (cKg > c) c = cKg;
                 }
@@ -241,12 +241,12 @@ namespace PPM
             // allg. Wirkungslinie
             KgR = KGr / 2;
             KgRg = KgRef.Kugel_d_Decke / 2;
-            PosHKNeu.X = (float)PosNeu.X + (float)KgR;
-            PosHKNeu.Y = (float)PosNeu.Y + (float)KgR;
-            PosHKNeu.Z = (float)PosNeu.Z - (float)KgR;
-            PosKg.X = (float)KgRef.Pos.X + (float)KgRg;
-            PosKg.Y = (float)KgRef.Pos.Y + (float)KgRg;
-            PosKg.Z = (float)KgRef.Pos.Z - (float)KgRg;
+            PosHKNeu.X = PosNeu.X + (float)KgR;
+            PosHKNeu.Y = PosNeu.Y + (float)KgR;
+            PosHKNeu.Z = PosNeu.Z - (float)KgR;
+            PosKg.X = KgRef.Pos.X + (float)KgRg;
+            PosKg.Y = KgRef.Pos.Y + (float)KgRg;
+            PosKg.Z = KgRef.Pos.Z - (float)KgRg;
 
             AbstandHK.X = PosKg.X - PosHKNeu.X;
             AbstandHK.Y = PosKg.Y - PosHKNeu.Y;
@@ -306,7 +306,7 @@ namespace PPM
             Bb_v_Betrag = Bb_v_neu.X;
 
             Bbg_v_neu.X = (float)Math.Sqrt(KgRef.Bb_v.X * KgRef.Bb_v.X + KgRef.Bb_v.Y * KgRef.Bb_v.Y + KgRef.Bb_v.Z * KgRef.Bb_v.Z);
-            KgRef.KgZsImpulsiv = (float)Math.Min((Bbg_v_neu.X / KgRef.Bb_v_Betrag), 3); // max. Wert 3 wegen (kurz nacheinander erfolgenden) Impulsen
+            KgRef.KgZsImpulsiv = Math.Min((Bbg_v_neu.X / KgRef.Bb_v_Betrag), 3); // max. Wert 3 wegen (kurz nacheinander erfolgenden) Impulsen
             KgRef.Bb_v_Betrag = Bbg_v_neu.X;
         }
     }

@@ -290,7 +290,7 @@ namespace PPM
                 {
                     this.PPM_Aufruf_Anz_Sync = this.PPM_Aufruf_Anz;
                 }
-                this.Kugelweg = (this.PPMGlobals.SpfGrmin * 0.5f) / ((float) this.PPM_Aufruf_Anz);
+                this.Kugelweg = (this.PPMGlobals.SpfGrmin * 0.5f) / PPM_Aufruf_Anz;
                 this.BasisKugelweg = this.Kugelweg;
                 this.Schwerkraftbasis = this.PPMGlobals.PPMSchwerkraftfaktor / 50f;
                 this.PPM_Sekunden = this.BGlobals.BPrj.Sekunden;
@@ -310,7 +310,7 @@ namespace PPM
         {
             DateTime now = DateTime.Now;
             this.Kugelweg = this.BasisKugelweg;
-            float num = 2f * ((((float) (this.PPMGlobals.Perpetuum_Mobile.Sekunden % (this.PPMGlobals.Kugel_v + 1))) + (((float) (now.Ticks - this.BGlobals.BPrj.Systemzeit.Ticks)) / 1E+07f)) / ((float) (this.PPMGlobals.Kugel_v + 1)));
+            float num = 2f * ((this.PPMGlobals.Perpetuum_Mobile.Sekunden % (this.PPMGlobals.Kugel_v + 1) + ((now.Ticks - this.BGlobals.BPrj.Systemzeit.Ticks) / 1E+07f)) / (this.PPMGlobals.Kugel_v + 1));
             if ((this.BGlobals.BPrj.Sekunden % (2 * (this.PPMGlobals.Kugel_v + 1))) >= (this.PPMGlobals.Kugel_v + 1))
             {
                 num = 2f - num;

@@ -27,8 +27,8 @@ namespace PPM
         {
           // Tabseitenvorbereitung PruefStart
           // Sprachmodus holen -1 'de' = 0 i.d.Tabelle, 'en' = 1, 'tu' = 2. 'fr' ... , 'kl' = 6, ...
-          userlang = (Int32)BGlobals.User_Language - 1;
-          helplang = (Int32)BGlobals.Help_Language - 1;
+          userlang = BGlobals.User_Language - 1;
+          helplang = BGlobals.Help_Language - 1;
           if (helplang > 5)
           {
             helplang = userlang;
@@ -50,21 +50,21 @@ namespace PPM
           }
           // Texte
           // Dialogfenster R1
-          this.Text = (String)(PPMDlgTexte.Dialogtexte[userlang, 0] + ": " + BGlobals.BPrj.Text);
+          this.Text = PPMDlgTexte.Dialogtexte[userlang, 0] + ": " + BGlobals.BPrj.Text;
           // Dialogseiten
-          Programm_TabPage.Text = (String)PPMDlgTexte.Dialogtexte[userlang, 1];
-          Basis_TabPage.Text = (String)PPMDlgTexte.Dialogtexte[userlang, 2];
-          Basis2_TabPage.Text = (String)PPMDlgTexte.Dialogtexte[userlang, 3];
-          Grafik_TabPage.Text = (String)PPMDlgTexte.Dialogtexte[userlang, 4];
-          Grafik2_TabPage.Text = (String)PPMDlgTexte.Dialogtexte[userlang, 5];
-          Klang_TabPage.Text = (String)PPMDlgTexte.Dialogtexte[userlang, 6];
+          Programm_TabPage.Text = PPMDlgTexte.Dialogtexte[userlang, 1];
+          Basis_TabPage.Text = PPMDlgTexte.Dialogtexte[userlang, 2];
+          Basis2_TabPage.Text = PPMDlgTexte.Dialogtexte[userlang, 3];
+          Grafik_TabPage.Text = PPMDlgTexte.Dialogtexte[userlang, 4];
+          Grafik2_TabPage.Text = PPMDlgTexte.Dialogtexte[userlang, 5];
+          Klang_TabPage.Text = PPMDlgTexte.Dialogtexte[userlang, 6];
           // Button-Texte
-          OK.Text = (String)PPMDlgTexte.Buttontexte[userlang, 0, 0];
-          DialogToolTip.SetToolTip(OK, (String)PPMDlgTexte.Buttontexte[userlang, 0, 1]);
-          Abbrechen.Text = (String)PPMDlgTexte.Buttontexte[userlang, 1, 0];
-          DialogToolTip.SetToolTip(Abbrechen, (String)PPMDlgTexte.Buttontexte[userlang, 1, 1]);
-          Hilfe.Text = (String)PPMDlgTexte.Buttontexte[userlang, 2, 0];
-          DialogToolTip.SetToolTip(Hilfe, (String)PPMDlgTexte.Buttontexte[userlang, 2, 1]);
+          OK.Text = PPMDlgTexte.Buttontexte[userlang, 0, 0];
+          DialogToolTip.SetToolTip(OK, PPMDlgTexte.Buttontexte[userlang, 0, 1]);
+          Abbrechen.Text = PPMDlgTexte.Buttontexte[userlang, 1, 0];
+          DialogToolTip.SetToolTip(Abbrechen, PPMDlgTexte.Buttontexte[userlang, 1, 1]);
+          Hilfe.Text = PPMDlgTexte.Buttontexte[userlang, 2, 0];
+          DialogToolTip.SetToolTip(Hilfe, PPMDlgTexte.Buttontexte[userlang, 2, 1]);
           // Tabseiten Texte auffrischen
           Programm_Init(true, true);
           Basis_Init(true, true);
@@ -89,8 +89,8 @@ namespace PPM
       Control Child = null;           // Kind-Element des Dialoges, auf das geklickt wurde
       Control SubChild;                // Kind-Element des Child
       String Hilftext;                // Hilftext bum Hilfeelement
-      Int32 usl = (Int32)BGlobals.User_Language - 1;   // Sprachmodus 1 = 'de'
-      Int32 hel = (Int32)BGlobals.Help_Language - 1;
+      Int32 usl = BGlobals.User_Language - 1;   // Sprachmodus 1 = 'de'
+      Int32 hel = BGlobals.Help_Language - 1;
       if (hel > 5)
       {
         hel = usl;

@@ -76,7 +76,7 @@ namespace PPM
 				if(this.InvokeRequired == true)
 				{
 					DialogDelegate InitDelegate = new DialogDelegate(Basis_Init);
-					this.BeginInvoke(InitDelegate,new object[]{(bool)Kontrollen_Init,(bool)Text_Init});
+					this.BeginInvoke(InitDelegate,new object[]{ Kontrollen_Init, Text_Init });
 				}
 				else
 				{
@@ -293,7 +293,7 @@ namespace PPM
 				if(this.InvokeRequired == true)
 				{
 					DialogDelegate InitDelegate = new DialogDelegate(Basis2_Init);
-					this.BeginInvoke(InitDelegate,new object[]{(bool)Kontrollen_Init,(bool)Text_Init});
+					this.BeginInvoke(InitDelegate,new object[]{ Kontrollen_Init, Text_Init });
 				}
 				else
 				{

@@ -287,7 +287,7 @@ namespace PPM
         case Keys.D7:
         case Keys.D8:
         case Keys.D9:
-          PPMGlobals.KgGrFaktor = (int)(kea.KeyCode - Keys.D0);
+          PPMGlobals.KgGrFaktor = kea.KeyCode - Keys.D0;
           if (PPMGlobals.KgGrFaktor == 0) PPMGlobals.KgGrFaktor = 10;
           break;
       }
@@ -323,7 +323,7 @@ namespace PPM
           PPMGlobals.SrD.ZuschauerPos.X = (PPMGlobals.SrD.ShowraumRect.Right - PPMGlobals.SrD.ShowraumRect.Left) / 2;
           PPMGlobals.SrD.ZuschauerPos.Y = (PPMGlobals.SrD.ShowraumRect.Bottom - PPMGlobals.SrD.ShowraumRect.Top) / 2;
           PPMGlobals.SrD.ZuschauerPos.Z = PPMGlobals.SrD.ShowraumTiefe.X;
-          raumfaktor = (float)(PPMGlobals.SrD.ShowraumTiefe.Y * PPMGlobals.Raumfaktor) / (float)PPMGlobals.Raumtiefe.Y;
+          raumfaktor = PPMGlobals.SrD.ShowraumTiefe.Y * PPMGlobals.Raumfaktor / (float)PPMGlobals.Raumtiefe.Y;
           Showraumboden(PPMGlobals.SpfGrmin, PPMGlobals.SrD.ShowraumRect, raumfaktor, PPMGlobals.SrD.ZuschauerPos, ref raumtiefe, ref PPMGlobals.SrD.ShowraumBodenRect);
         }
         else if (PPMGlobals.Showablauf && (PPMGlobals.Positionsmodus == 3 || PPMGlobals.Positionsmodus == 4))
@@ -340,7 +340,7 @@ namespace PPM
           PPMGlobals.SrD.ShowraumRect = PPMGlobals.KugelRect;
           PPMGlobals.SrD.ShowraumTiefe.X = PPMGlobals.SrD.ZuschauerPos.Z;
           PPMGlobals.SrD.ShowraumTiefe.Y = PPMGlobals.Raumtiefe.Y - PPMGlobals.SrD.ShowraumTiefe.X;
-          raumfaktor = (float)(PPMGlobals.SrD.ShowraumTiefe.Y * PPMGlobals.Raumfaktor) / (float)PPMGlobals.Raumtiefe.Y;
+          raumfaktor = PPMGlobals.SrD.ShowraumTiefe.Y * PPMGlobals.Raumfaktor / (float)PPMGlobals.Raumtiefe.Y;
           Showraumboden(PPMGlobals.SpfGrmin, PPMGlobals.SrD.ShowraumRect, raumfaktor, PPMGlobals.SrD.ZuschauerPos, ref raumtiefe, ref PPMGlobals.SrD.ShowraumBodenRect);
         }
         else

@@ -90,11 +90,11 @@ namespace zenraTra
                     if (Bericht != null)
                     {
                         PropertyKey Schluessel = SensorPropertyKeys.SensorDataTypeAccelerationXG;
-                        Beschleunigung.X = (Single)(Double)((IList<Object>)Bericht.Values[Schluessel.FormatId])[0];
+                        Beschleunigung.X = (Single)(Double)Bericht.Values[Schluessel.FormatId][0];
                         Schluessel = SensorPropertyKeys.SensorDataTypeAccelerationYG;
-                        Beschleunigung.Y = (Single)(Double)((IList<Object>)Bericht.Values[Schluessel.FormatId])[1];
+                        Beschleunigung.Y = (Single)(Double)Bericht.Values[Schluessel.FormatId][1];
                         Schluessel = SensorPropertyKeys.SensorDataTypeAccelerationZG;
-                        Beschleunigung.Z = (Single)(Double)((IList<Object>)Bericht.Values[Schluessel.FormatId])[2];
+                        Beschleunigung.Z = (Single)(Double)Bericht.Values[Schluessel.FormatId][2];
                         Neue_Beschleunigung = true;
                     }
                 }
@@ -997,7 +997,7 @@ namespace zenraTra
                 {
                     if (BGlobals.Grafik_Anzeige == true || BGlobals.Image_Anzeige == true)
                     {
-                        Point Ziel = new Point((Int32)(-BGlobals.HSProps.Value), (Int32)(-BGlobals.VSProps.Value));
+                        Point Ziel = new Point(-BGlobals.HSProps.Value, -BGlobals.VSProps.Value);
                         Rectangle DatenRahmen = new Rectangle(Ziel, BGlobals.BasisBitmap.Size);
                         BGlobals.GDIPlus.DrawImage(BGlobals.BasisBitmap, DatenRahmen);
                     }
