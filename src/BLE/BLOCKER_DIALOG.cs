@@ -2136,7 +2136,7 @@ namespace BLE
 				{
 					Ballbewegung_TextBox.Text = BLEGlobals.Kugel_v.ToString();
 
-					if (BLEGlobals.Kugel_v <= 6 &&
+					if (BLEGlobals.Kugel_v <= BLOCKER_GLOBALS.BLEKUGELVMAX &&
 						BLEGlobals.Kugel_v > 0)
 					{
 						Ballbewegung_ScrollBar.Value = BLEGlobals.Kugel_v;
@@ -2271,7 +2271,7 @@ namespace BLE
 				Ballbewegung_TextBox.Text.Trim();
 				BLEGlobals.Kugel_v = Convert.ToInt32(Ballbewegung_TextBox.Text);
 
-				if (BLEGlobals.Kugel_v < 1 || BLEGlobals.Kugel_v > 6)
+				if (BLEGlobals.Kugel_v < 1 || BLEGlobals.Kugel_v > BLOCKER_GLOBALS.BLEKUGELVMAX)
 				{
 					throw new Exception();
 				}
@@ -2310,9 +2310,9 @@ namespace BLE
 
 			if (BLEGlobals.Kugel_v < 1)
 			{
-				BLEGlobals.Kugel_v = 6;
+				BLEGlobals.Kugel_v = BLOCKER_GLOBALS.BLEKUGELVMAX;
 			}
-			else if (BLEGlobals.Kugel_v > 6)
+			else if (BLEGlobals.Kugel_v > BLOCKER_GLOBALS.BLEKUGELVMAX)
 			{
 				BLEGlobals.Kugel_v = 1;
 			}
@@ -2412,7 +2412,7 @@ namespace BLE
 				{
 					Blocker_TextBox.Text = BLEGlobals.BlGrXFaktor.ToString();
 
-					if (BLEGlobals.BlGrXFaktor <= 6 &&
+					if (BLEGlobals.BlGrXFaktor <= BLOCKER_GLOBALS.BLGRXFAKTORMAX &&
 						BLEGlobals.BlGrXFaktor > 0)
 					{
 						Blocker_ScrollBar.Value = BLEGlobals.BlGrXFaktor;
@@ -2427,7 +2427,7 @@ namespace BLE
 
 					Schwerkraft_TextBox.Text = BLEGlobals.BLESchwerkraftfaktor.ToString();
 
-					if (BLEGlobals.BLESchwerkraftfaktor <= 6 &&
+					if (BLEGlobals.BLESchwerkraftfaktor <= BLOCKER_GLOBALS.BLESKFAKTORMAX &&
 						BLEGlobals.BLESchwerkraftfaktor > 0)
 					{
 						Schwerkraft_ScrollBar.Value = BLEGlobals.BLESchwerkraftfaktor;
@@ -2441,7 +2441,7 @@ namespace BLE
 
 					Stein_TextBox.Text = BLEGlobals.SteinGrFaktor.ToString();
 
-					if (BLEGlobals.SteinGrFaktor <= 6 &&
+					if (BLEGlobals.SteinGrFaktor <= BLOCKER_GLOBALS.STEINGRFAKTORMAX &&
 						BLEGlobals.SteinGrFaktor > 0)
 					{
 						Stein_ScrollBar.Value = BLEGlobals.SteinGrFaktor;
@@ -2529,7 +2529,7 @@ namespace BLE
 
 				BLEGlobals.BlGrXFaktor = Convert.ToInt32(Blocker_TextBox.Text);
 
-				if (BLEGlobals.BlGrXFaktor < 2 || BLEGlobals.BlGrXFaktor > 6)
+				if (BLEGlobals.BlGrXFaktor < 2 || BLEGlobals.BlGrXFaktor > BLOCKER_GLOBALS.BLGRXFAKTORMAX)
 				{
 					throw new Exception();
 				}
@@ -2572,9 +2572,9 @@ namespace BLE
 
 				if (BLEGlobals.BlGrXFaktor < 2)
 				{
-					BLEGlobals.BlGrXFaktor = 6;
+					BLEGlobals.BlGrXFaktor = BLOCKER_GLOBALS.BLGRXFAKTORMAX;
 				}
-				else if (BLEGlobals.BlGrXFaktor > 6)
+				else if (BLEGlobals.BlGrXFaktor > BLOCKER_GLOBALS.BLGRXFAKTORMAX)
 				{
 					BLEGlobals.BlGrXFaktor = 2;
 				}
@@ -2607,7 +2607,7 @@ namespace BLE
 
 				BLEGlobals.BLESchwerkraftfaktor = Convert.ToInt32(Schwerkraft_TextBox.Text);
 
-				if (BLEGlobals.BLESchwerkraftfaktor < 1 || BLEGlobals.BLESchwerkraftfaktor > 6)
+				if (BLEGlobals.BLESchwerkraftfaktor < 1 || BLEGlobals.BLESchwerkraftfaktor > BLOCKER_GLOBALS.BLESKFAKTORMAX)
 				{
 					throw new Exception();
 				}
@@ -2650,9 +2650,9 @@ namespace BLE
 
 				if (BLEGlobals.BLESchwerkraftfaktor < 1)
 				{
-					BLEGlobals.BLESchwerkraftfaktor = 6;
+					BLEGlobals.BLESchwerkraftfaktor = BLOCKER_GLOBALS.BLESKFAKTORMAX;
 				}
-				else if (BLEGlobals.BLESchwerkraftfaktor > 6)
+				else if (BLEGlobals.BLESchwerkraftfaktor > BLOCKER_GLOBALS.BLESKFAKTORMAX)
 				{
 					BLEGlobals.BLESchwerkraftfaktor = 1;
 				}
@@ -2685,7 +2685,7 @@ namespace BLE
 
 				BLEGlobals.SteinGrFaktor = Convert.ToInt32(Stein_TextBox.Text);
 
-				if (BLEGlobals.SteinGrFaktor < 1 || BLEGlobals.SteinGrFaktor > 6)
+				if (BLEGlobals.SteinGrFaktor < 1 || BLEGlobals.SteinGrFaktor > BLOCKER_GLOBALS.STEINGRFAKTORMAX)
 				{
 					throw new Exception();
 				}
@@ -2725,9 +2725,9 @@ namespace BLE
 
 				if (BLEGlobals.SteinGrFaktor < 1)
 				{
-					BLEGlobals.SteinGrFaktor = 6;
+					BLEGlobals.SteinGrFaktor = BLOCKER_GLOBALS.STEINGRFAKTORMAX;
 				}
-				else if (BLEGlobals.SteinGrFaktor > 6)
+				else if (BLEGlobals.SteinGrFaktor > BLOCKER_GLOBALS.STEINGRFAKTORMAX)
 				{
 					BLEGlobals.SteinGrFaktor = 1;
 				}
@@ -3271,7 +3271,7 @@ namespace BLE
 
 				BLEGlobals.KgGrFaktor = Convert.ToInt32(Ballgroesse_TextBox.Text);
 
-				if (BLEGlobals.KgGrFaktor < 1 || BLEGlobals.KgGrFaktor > 6)
+				if (BLEGlobals.KgGrFaktor < 1 || BLEGlobals.KgGrFaktor > BLOCKER_GLOBALS.KGGRFAKTORMAX)
 				{
 					throw new Exception();
 				}

@@ -124,7 +124,7 @@ namespace BLE{
                         this.BLEGlobals.Spielstufe=2;
                     }
                     this.BLEGlobals.Kugel_v=br.ReadInt32();
-                    if ((this.BLEGlobals.Kugel_v<0) || (this.BLEGlobals.Kugel_v>6))
+                    if ((this.BLEGlobals.Kugel_v<0) || (this.BLEGlobals.Kugel_v>BLOCKER_GLOBALS.BLEKUGELVMAX))
                     {
                         this.BLEGlobals.Kugel_v=3;
                     }
@@ -748,7 +748,7 @@ namespace BLE{
                 }
                 i++;
             }
-            while (i < 6);
+            while (i < BLOCKER_GLOBALS.MITSPANZ);
             this.BLEProcs.Rangliste(3, user_mitspnr);
 
             base.OnFormClosing(ea);

@@ -666,7 +666,7 @@ namespace BLE
 
                BLEGlobals.Mitspieler.MitspNamen.Clear();
 
-               for (int i = 0; i < 6; i++)
+               for (int i = 0; i < BLOCKER_GLOBALS.MITSPANZ; i++)
                   BLEGlobals.Mitspieler.MitspNamen.Add(br.ReadString());
 
                for (int i = 0; i < 15; i++)
@@ -714,7 +714,7 @@ namespace BLE
                for (int i = 0; i < 15; i++)
                   bw.Write(Bestenliste[i].ToString());
 
-               for (int i = 0; i < 6; i++)
+               for (int i = 0; i < BLOCKER_GLOBALS.MITSPANZ; i++)
                   bw.Write(BLEGlobals.Mitspieler.MitspNamen[i].ToString());
 
                /* Programm-Datei schreiben */
@@ -729,7 +729,7 @@ namespace BLE
          }
          catch
          {
-            while (BLEGlobals.Mitspieler.MitspNamen.Count < 6)
+            while (BLEGlobals.Mitspieler.MitspNamen.Count < BLOCKER_GLOBALS.MITSPANZ)
                BLEGlobals.Mitspieler.MitspNamen.Add(BLEGlobals.Mitspieler.MitspNamen.Count == 0 ? "N.N." : String.Empty);
 
             MessageBox.Show(BLE_TEXTE.MessageBoxTexte2[BGlobals.User_Language - 1, 4], BPrj.Text,

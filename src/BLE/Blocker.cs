@@ -223,7 +223,7 @@ namespace BLE
 			int PCkeiner = 0;
 			if ((BLEGlobals.Gr_Init & 2) == 0) {
 				do {
-					if (++BLEGlobals.Mitspieler.Mitsp >= 6 || BLEGlobals.Mitspieler.Mitsp < 0) {
+					if (++BLEGlobals.Mitspieler.Mitsp >= BLOCKER_GLOBALS.MITSPANZ || BLEGlobals.Mitspieler.Mitsp < 0) {
 						BLEGlobals.Mitspieler.Mitsp = 0;
 					}//Da kann auf Null gewechselt werden.Über KL_Dbg oder irrtümlich.
 					if (((string)BLEGlobals.Mitspieler.MitspNamen[BLEGlobals.Mitspieler.Mitsp]) != string.Empty) {
@@ -289,11 +289,11 @@ namespace BLE
 		{
 			switch (Spielstufe) {
 				case 0:
-					BLEGlobals.BlockerGrVariabel = BLEGlobals.BlGrXFaktor = 6;
+					BLEGlobals.BlockerGrVariabel = BLEGlobals.BlGrXFaktor = BLOCKER_GLOBALS.BLGRXFAKTORMAX;
 					BLEGlobals.Kv_dynamisch &= 255;
 					BLEGlobals.Kv_variabel = BLEGlobals.Kugel_v = 1;
 					BLEGlobals.Kv_impulsiv = false;
-					BLEGlobals.KgGrvariabel = BLEGlobals.KgGrFaktor = 6;
+					BLEGlobals.KgGrvariabel = BLEGlobals.KgGrFaktor = BLOCKER_GLOBALS.KGGRFAKTORMAX;
 					BLEGlobals.Mit_Schwerkraft = false;
 					BLEGlobals.BLESkfVariabel = BLEGlobals.BLESchwerkraftfaktor = 1;
 					break;
@@ -424,7 +424,7 @@ namespace BLE
 			}
 			switch (Varianztenziel) {
 				case 1://Größere Blocker
-					if (BLEGlobals.BlockerGrVariabel != 0 && BLEGlobals.BlGrXFaktor < BLEGlobals.BlockerGrVariabel && BLEGlobals.BlGrXFaktor < 6) {
+					if (BLEGlobals.BlockerGrVariabel != 0 && BLEGlobals.BlGrXFaktor < BLEGlobals.BlockerGrVariabel && BLEGlobals.BlGrXFaktor < BLOCKER_GLOBALS.BLGRXFAKTORMAX) {
 						BLEGlobals.BlGr.X = BLEGlobals.Kugel_d_min * ++BLEGlobals.BlGrXFaktor;
 						BLEGlobals.BlGr.Y = BLEGlobals.Kugel_d_min;
 						BLEProcs.Mausbewegung(e);
@@ -442,7 +442,7 @@ namespace BLE
 					break;
 					
 				case 3://Schnellere Kugeln
-					if (BLEGlobals.Kv_variabel != 0 && BLEGlobals.Kugel_v < 6) {
+					if (BLEGlobals.Kv_variabel != 0 && BLEGlobals.Kugel_v < BLOCKER_GLOBALS.BLEKUGELVMAX) {
 						BLEGlobals.Kugel_v++; //Reicht..
 					}
 					break;
@@ -454,7 +454,7 @@ namespace BLE
 					break;
 					
 				case 5://stärkere Schwerkraft
-					if (BLEGlobals.BLESkfVariabel != 0 && BLEGlobals.BLESchwerkraftfaktor < 6) {
+					if (BLEGlobals.BLESkfVariabel != 0 && BLEGlobals.BLESchwerkraftfaktor < BLOCKER_GLOBALS.BLESKFAKTORMAX) {
 						BLEGlobals.BLESchwerkraftfaktor++; //Reicht..
 					}
 					break;
