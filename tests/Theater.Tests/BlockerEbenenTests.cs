@@ -142,6 +142,7 @@ namespace Theater.Tests
             {
                 var g = f.BLEGlobals;
                 int Anfang = Steine(f).Length;
+                Gui.Run(() => { foreach (BLESTEIN s in Steine(f)) s.StTrefferAnz = Math.Max(s.StTrefferAnz, 2); });  // the lowest row, too, takes a hit before it breaks
                 var Klaenge = new[] { 4, 2, 5 }.ToDictionary(k => k, k => false);      // wall, blocker, stone hit
                 bool Bruch = false;                                                     // one of the 18 sounds of a breaking stone
                 DateTime Ende = DateTime.Now.AddSeconds(40);
