@@ -233,7 +233,7 @@ namespace PPM
         {
             float AbstandHK_Betrag, v_koll, w_koll, Stosszahl;
             int KgR, KgRg, d, D;
-            BASIS_GLOBALS.PointF3D PosHKNeu, PosKg, AbstandHK, e_Zentral, e_koll, e_nokoll, Bb_v_neu, Bbg_v_neu = new BASIS_GLOBALS.PointF3D();
+            BASIS_GLOBALS.PointF3D PosHKNeu, PosKg, AbstandHK, e_Zentral, Bb_v_neu, Bbg_v_neu = new BASIS_GLOBALS.PointF3D();
             BASIS_GLOBALS.PointF3D Bb_v_noKoll = Bb_v;
             BASIS_GLOBALS.PointF3D Bbg_v_noKoll = KgRef.Bb_v;
             double v_koll2, v_koll1;
@@ -264,26 +264,9 @@ namespace PPM
             e_Zentral.Y = AbstandHK.Y / AbstandHK_Betrag;
             e_Zentral.Z = AbstandHK.Z / AbstandHK_Betrag;
 
-            if (e_Zentral.X != 0 || e_Zentral.Y != 0)
-            {
-                e_koll.X = e_Zentral.Y;
-                e_koll.Y = -e_Zentral.X;
-                e_koll.Z = e_Zentral.Z;
-            }
-            else
-            {
-                e_koll.X = e_Zentral.X;
-                e_koll.Y = e_Zentral.Z;
-                e_koll.Z = -e_Zentral.Y;
-            }
-
             // Kollisionseinheiten
             v_koll = Bb_v_noKoll.X * e_Zentral.X + Bb_v_noKoll.Y * e_Zentral.Y + Bb_v_noKoll.Z * e_Zentral.Z;
             w_koll = Bbg_v_noKoll.X * e_Zentral.X + Bbg_v_noKoll.Y * e_Zentral.Y + Bbg_v_noKoll.Z * e_Zentral.Z;
-
-            // Kollisionsgeschwindigkeiten
-            e_nokoll.X = Bb_v_noKoll.X * e_koll.X + Bb_v_noKoll.Y * e_koll.Y + Bb_v_noKoll.Z * e_koll.Z;
-            e_nokoll.Y = Bbg_v_noKoll.X * e_koll.X + Bbg_v_noKoll.Y * e_koll.Y + Bbg_v_noKoll.Z * e_koll.Z;
 
             //// Neue Geschwindigkeiten nach einer Kugel-Kugel-Kollision
 
