@@ -74,18 +74,7 @@ namespace BLE
                 if (Thema <= 0 || Thema > 8)
                 {
                     Thema = 0;
-                    if (Sound_Ausg)
-                    {
-                        for (int i = 0; i < Klangdateien; i++)
-                        {
-                            if (MMSoundPlayer[i] != null)
-                            {
-                                MMSoundPlayer[i].Stop();
-                            }
-                        }
-                    }
-                    Sound_Ausg = false;
-                    if (DS_Ausg)
+                    if (DS_Ausg || Sound_Ausg)
                     {
                         BLEGlobals.DSound.Klangstopp(7);
                         BLEGlobals.DSound.Klangstopp(8);
@@ -93,6 +82,7 @@ namespace BLE
                         BLEGlobals.DSound.Hochstand_Klang = false;
                         DS_Ausg = false;
                     }
+                    Sound_Ausg = false;
                     return;
                 }
                 //  zuerst etwas die Rechenzeit beanspruchende Initialisierung
